@@ -1,0 +1,898 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+
+namespace TelreTor
+{
+    public class clsWindowPrint : TelreTor.clsPridalinPrint
+    {
+        public const int ErrorNumber = 1001;
+        public System.Drawing.Graphics graphics = null;
+        public System.Drawing.Rectangle MarginBound;
+        public System.Drawing.Font CompanyNameFont;
+        public System.Drawing.SolidBrush CompanyNameBrush;
+        public System.Drawing.Font CompanyAddressFont;
+        public System.Drawing.SolidBrush CompanyAddressBrush;
+        public System.Drawing.Font HeaderFont;
+        public System.Drawing.SolidBrush HeaderBrush;
+        public System.Drawing.Font FooterFont;
+        public System.Drawing.SolidBrush FooterBrush;
+        public System.Drawing.Font GroupFont;
+        public System.Drawing.SolidBrush GroupBrush;
+        public System.Drawing.Font GroupHeaderFont;
+        public System.Drawing.SolidBrush GroupHeaderBrush;
+        public System.Drawing.Font GroupFooterFont;
+        public System.Drawing.SolidBrush GroupFooterBrush;
+        public System.Drawing.Font GrandTotalFont;
+        public System.Drawing.SolidBrush GrandTotalBrush;
+        public System.Drawing.Font ColumnHeaderFont;
+        public System.Drawing.SolidBrush ColumnHeaderBrush;
+        public System.Drawing.Font DetailFont;
+        public System.Drawing.SolidBrush DetailBrush;
+
+        public bool ShowBorder = true;
+
+        public System.Drawing.Pen BorderPen = null;
+
+        public bool ShowHorizontalLine = false;
+        public bool ShowVerticalLine = false;
+
+        public System.Drawing.Pen HorizontalLinePen = null;
+        public System.Drawing.Pen VerticalLinePen = null;
+
+        private System.Collections.Hashtable collFieldLocation = new System.Collections.Hashtable();
+        public PrintDocument printDocument = null;
+        public int top = 0;
+
+        public clsWindowPrint(TelreTor.clsPridalinReport report, PrintDocument printDocument)
+            : base(report)
+        {
+            this.printDocument = printDocument;
+
+            this.BorderPen = new Pen(Color.Silver, 1);
+            this.HorizontalLinePen = new Pen(Color.Silver, 1);
+            this.VerticalLinePen = new Pen(Color.Silver, 1);
+
+            this.CompanyNameFont = new Font("Arial", 12.0f, FontStyle.Bold);
+            this.CompanyNameBrush = new SolidBrush(Color.Black);
+
+            this.HeaderFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.HeaderBrush = new SolidBrush(Color.Black);
+
+            this.FooterFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.FooterBrush = new SolidBrush(Color.Black);
+
+            this.ColumnHeaderFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.ColumnHeaderBrush = new SolidBrush(Color.Black);
+
+            this.GroupFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.GroupBrush = new SolidBrush(Color.Black);
+
+            this.GroupHeaderFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.GroupHeaderBrush = new SolidBrush(Color.Black);
+
+            this.GroupFooterFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.GroupFooterBrush = new SolidBrush(Color.Black);
+
+            this.GrandTotalFont = new Font("Arial", 8.0f, FontStyle.Bold);
+            this.GrandTotalBrush = new SolidBrush(Color.Black);
+
+            this.DetailFont = new Font("Arial", 8.0f, FontStyle.Regular);
+            this.DetailBrush = new SolidBrush(Color.Black);
+
+            this.CompanyAddressBrush = this.DetailBrush;
+            this.CompanyAddressFont = this.DetailFont;
+
+            this.ShowBorder = false;
+            printDocument.PrintPage += new PrintPageEventHandler(printDocument_PrintPage);
+            printDocument.BeginPrint += new PrintEventHandler(printDocument_BeginPrint);
+        }
+
+        private void printDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            this.collMergeCollection = new System.Collections.Hashtable(this.objReport.collHeadSet.Count);
+            foreach (clsPridalinReportSetting pridalinReportSetting in this.objReport.collHeadSet)
+            {
+                if (pridalinReportSetting.MergeColumn)
+                    this.collMergeCollection.Add(pridalinReportSetting.fieldName.ToUpper(), "");
+            }
+            this.prevRowNum = 0;
+            this.rowNum = 0;
+            this.pageNo = 0;
+            this.collSum.Clear();
+        }
+
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            this.graphics = e.Graphics;
+            this.MarginBound = e.MarginBounds;
+            this.Print();
+        }
+
+        public void PrintFooter()
+        {
+            foreach (object obj in this.objReport.collFooter)
+            {
+                System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
+                System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
+                Rectangle empty = Rectangle.Empty;
+
+                SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+
+                if (obj is ArrayList)
+                {
+                    this.PrintHeaderFooter((ArrayList)obj, -1, this.MarginBound.Left, this.FooterFont);
+                }
+                else
+                {
+                    if (!(obj is string))
+                        continue;
+                    string s = Common.MyCStr(obj);
+                    empty = this.PrintColumnData("", s, this.FooterFont, (Brush)this.FooterBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
+                    this.top += empty.Height + 1;
+                }
+            }
+        }
+
+        public void PrintHeader()
+        {
+            foreach (object obj in this.objReport.collHeader)
+            {
+                System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
+                System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
+                Rectangle empty = Rectangle.Empty;
+
+                SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+                if (obj is ArrayList)
+                {
+                    this.PrintHeaderFooter((ArrayList)obj, -1, this.MarginBound.Left, this.HeaderFont);
+                }
+                else
+                {
+                    if (!(obj is string))
+                        continue;
+                    string s = Common.MyCStr(obj);
+                    empty = this.PrintColumnData("", s, this.HeaderFont, (Brush)this.HeaderBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
+                    this.top += empty.Height + 1;
+                }
+            }
+        }
+
+        public void PrintGroupHeaderData(string data)
+        {
+            SizeF stringsize = new System.Drawing.SizeF((float)this.MarginBound.Width, this.GroupFont.GetHeight(graphics));
+            SizeF sizeF = graphics.MeasureString(data, this.GroupFont, stringsize);
+            System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
+            this.graphics.DrawString(data, this.GroupFont, (Brush)this.GroupBrush, new RectangleF((float)this.MarginBound.Left, (float)this.top, stringsize.Width, sizeF.Height), strFormat);
+            this.top = this.top + (int)sizeF.Height + 1;
+            this.graphics.DrawLine(new Pen(this.GroupBrush, 1f), (float)this.MarginBound.Left, (float)this.top, (float)this.MarginBound.Right, (float)this.top);
+            this.top = this.top + 2;
+        }
+
+        public void PrintGroupHeader(string prevGroup1, string prevGroup2, string prevGroup3, string prevGroup4)
+        {
+            prevGroup1 = Common.MyCStr(prevGroup1);
+            prevGroup2 = Common.MyCStr(prevGroup2);
+            prevGroup3 = Common.MyCStr(prevGroup3);
+            prevGroup4 = Common.MyCStr(prevGroup4);
+
+            DataRow row = this.objReport.tb.Rows[this.rowNum];
+            string data = "";
+
+            if (Common.MyLen(this.objReport.GroupField1) > 0 && string.Compare(Common.MyCStr(row[this.objReport.GroupField1]), prevGroup1) != 0)
+            {
+                if (Common.MyLen(this.objReport.GroupDescriptionField1) == 0)
+                    data = Common.MyCStr(row[this.objReport.GroupField1]);
+                else
+                    data = Common.MyCStr(row[this.objReport.GroupDescriptionField1]);
+
+                if (Common.MyLen(data) > 0)
+                {
+                    if (this.objReport.GroupHeader1 != null && this.objReport.GroupHeader1.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader1);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                }
+                
+                #region
+                data = "";
+
+                if (Common.MyLen(this.objReport.GroupField2) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField2) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField2]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField2]);
+
+                    if (this.objReport.GroupHeader2 != null && this.objReport.GroupHeader2.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader2);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+
+
+                if (Common.MyLen(this.objReport.GroupField3) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField3) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField3]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField3]);
+
+                    if (this.objReport.GroupHeader3 != null && this.objReport.GroupHeader3.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader3);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+                if (Common.MyLen(this.objReport.GroupField4) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField4) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField4]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField4]);
+
+                    if (this.objReport.GroupHeader4 != null && this.objReport.GroupHeader4.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader4);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+                #endregion
+            }
+            else if (Common.MyLen(this.objReport.GroupField2) > 0 && string.Compare(Common.MyCStr(row[this.objReport.GroupField2]), prevGroup2) != 0)
+            {
+                if (Common.MyLen(this.objReport.GroupDescriptionField2) == 0)
+                    data = Common.MyCStr(row[this.objReport.GroupField2]);
+                else
+                    data = Common.MyCStr(row[this.objReport.GroupDescriptionField2]);
+
+                    if (Common.MyLen(data) > 0)
+                    {
+                        if (this.objReport.GroupHeader2 != null && this.objReport.GroupHeader2.Count > 0)
+                            this.PrintGroupHeader(this.objReport.GroupHeader2);
+                        else
+                            this.PrintGroupHeaderData(data); 
+                    }
+                    
+                    data = "";
+                #region
+                if (Common.MyLen(this.objReport.GroupField3) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField3) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField3]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField3]);
+
+                    if (this.objReport.GroupHeader3 != null && this.objReport.GroupHeader3.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader3);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+                if (Common.MyLen(this.objReport.GroupField4) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField4) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField4]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField4]);
+
+                    if (this.objReport.GroupHeader4 != null && this.objReport.GroupHeader4.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader4);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+                #endregion
+            }
+            else if (Common.MyLen(this.objReport.GroupField3) > 0 && string.Compare(Common.MyCStr(row[this.objReport.GroupField3]), prevGroup3) != 0)
+            {
+                if (Common.MyLen(this.objReport.GroupDescriptionField3) == 0)
+                    data = Common.MyCStr(row[this.objReport.GroupField3]);
+                else
+                    data = Common.MyCStr(row[this.objReport.GroupDescriptionField3]);
+
+                    if (Common.MyLen(data) > 0)
+                    {
+                        if (this.objReport.GroupHeader3 != null && this.objReport.GroupHeader3.Count > 0)
+                            this.PrintGroupHeader(this.objReport.GroupHeader3);
+                        else
+                            this.PrintGroupHeaderData(data); 
+                    }
+                    
+                    data = "";
+                #region
+                if (Common.MyLen(this.objReport.GroupField4) > 0)
+                {
+                    if (Common.MyLen(this.objReport.GroupDescriptionField4) == 0)
+                        data = Common.MyCStr(row[this.objReport.GroupField4]);
+                    else
+                        data = Common.MyCStr(row[this.objReport.GroupDescriptionField4]);
+
+                    if (this.objReport.GroupHeader4 != null && this.objReport.GroupHeader4.Count > 0)
+                        this.PrintGroupHeader(this.objReport.GroupHeader4);
+                    else
+                        this.PrintGroupHeaderData(data); 
+                    data = "";
+                }
+                #endregion
+            }
+            else
+            {
+                if (!(Common.MyLen(this.objReport.GroupField4) > 0 && string.Compare(Common.MyCStr(row[this.objReport.GroupField4]), prevGroup4) != 0))
+                    return;
+
+                if (Common.MyLen(this.objReport.GroupDescriptionField4) == 0)
+                    data = Common.MyCStr(row[this.objReport.GroupField4]);
+                else
+                    data = Common.MyCStr(row[this.objReport.GroupDescriptionField4]);
+
+                    if (Common.MyLen(data) > 0)
+                    {
+                        if (this.objReport.GroupHeader4 != null && this.objReport.GroupHeader4.Count > 0)
+                            this.PrintGroupHeader(this.objReport.GroupHeader4);
+                        else
+                            this.PrintGroupHeaderData(data); 
+                    }
+            }
+        }
+
+        public void PrintPageInfo()
+        {
+           
+            this.pageNo = this.pageNo + 1;
+            string s1 = "Page : " + Common.MyCStr(this.pageNo);
+            string s2 = "";
+            string s3 = "01/01/2007";
+
+            int a1 = Common.MyLen(s1 + ", " + s2);
+            int a2 = 0;
+            int a3 = Common.MyLen(s3);
+            int val1 = System.Math.Max(a1, a2);
+            int val2 = System.Math.Max(val1, a3);
+
+            int fntW = (int)(this.DetailFont.SizeInPoints * (float)val2);
+            int left = this.MarginBound.Right - fntW;
+
+            clsTuning objTuning = new clsTuning();
+            objTuning.GetCompanyInfo();
+            
+            string s4 = TelreTor.clsCompanyInfo.companyName;
+            string s5 = TelreTor.clsCompanyInfo.companyAddress1;
+            string s6 = TelreTor.clsCompanyInfo.companyAddress2;
+            string s7 = TelreTor.clsCompanyInfo.companyAddress3;
+            string s8 = Common.MyCStr(objReport.collHeadSet.Count);
+
+            System.Drawing.StringFormat strFormat1 = new System.Drawing.StringFormat();
+            System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
+            Rectangle empty = Rectangle.Empty;
+
+            SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+            string data = s4;
+            empty = this.PrintColumnData("", data, this.CompanyNameFont, (Brush)this.CompanyNameBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            this.top = this.top + empty.Height + 1;
+            data = s5;
+            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = s1;
+            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
+            this.top = this.top + empty.Height + 3;
+            data = s6;
+            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = s2;
+            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
+            this.top = this.top + empty.Height + 1;
+            data = s7;
+            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = s3;
+            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
+            this.top = this.top + empty.Height + 1;
+            System.Drawing.StringFormat strFormat2 = new System.Drawing.StringFormat();
+            System.Drawing.StringAlignment stringAlignment1 = System.Drawing.StringAlignment.Center;
+            empty = Rectangle.Empty;
+            SizeF tmpsz1 = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+            data = objReport.Caption;
+            empty = this.PrintColumnData("", data, new System.Drawing.Font("Arial", 10.0f, FontStyle.Bold), (Brush)new SolidBrush(Color.Black), tmpsz1, this.MarginBound.Left, Common.MyLen(data), stringAlignment1, false);
+            this.top = this.top + empty.Height + 3;
+        }
+
+        public bool Print()
+        {
+            this.top = this.MarginBound.Top + 1;
+            this.PrintPageInfo();
+            if (this.ShowBorder)
+                this.graphics.DrawRectangle(this.BorderPen, this.MarginBound);
+            this.PrintHeader();
+            return this.PrintData();
+        }
+
+        public bool PrintData()
+        {
+            setSumColl();
+
+            this.PrintColumnHeader();
+            string str1 = "";
+            string str2 = "";
+            string str3 = "";
+            string str4 = "";
+            foreach (clsPridalinReportSetting pridalinReportSetting in objReport.collHeadSet)
+            {
+                if (pridalinReportSetting.MergeColumn)
+                    this.collMergeCollection[pridalinReportSetting.fieldName.ToUpper()] = "";
+            }
+            bool flag1;
+            while (this.rowNum < this.objReport.tb.Rows.Count)
+            {
+                this.top = this.top + (int)this.DetailFont.GetHeight(graphics);
+                this.PrintGroupHeader(str1, str2, str3, str4);
+                if (Common.MyLen(this.objReport.GroupField1) > 0)
+                    str1 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField1] as string;
+
+                if (Common.MyLen(this.objReport.GroupField2) > 0)
+                    str2 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField2] as string;
+
+                if (Common.MyLen(this.objReport.GroupField3) > 0)
+                    str3 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField3] as string;
+
+                if (Common.MyLen(this.objReport.GroupField4) > 0)
+                    str4 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField4] as string;
+
+                flag1 = true;
+                while (this.GroupCondition(str1, str2, str3, str4))
+                {
+                    flag1 = true;
+                    this.prevRowNum = this.rowNum;
+                    DataRow row = this.objReport.tb.Rows[this.rowNum];
+                    Rectangle empty = Rectangle.Empty;
+                    int minValue = this.top;
+                    for (int index1 = 1; index1 <= 2; ++index1)
+                    {
+                        Rectangle rect = new Rectangle(this.MarginBound.Left, this.top, 0, 0);
+                        Rectangle rectangle = Rectangle.Empty;
+                        int num1 = 0;
+                        int index2 = 0;
+                        while (num1 < this.objReport.collHeadSet.Count)
+                        {
+                            clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[num1];
+                            while (num1 < this.objReport.collHeadSet.Count && index2 == hSet.ColumnPosition)
+                            {
+                                string data = Common.MyCStr(row[hSet.fieldName]);
+                                bool alignRight = false;
+                                Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
+                                DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                                if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
+                                {
+                                    if (dataBaseType == DataBaseType.dbFloat)
+                                    {
+                                        if (hSet.HideZero && Common.MyCDbl(data) == 0.0)
+                                            data = "";
+                                        else
+                                            data = Common.myformat(data, hSet.ShowDrCr, true, 2);
+                                    }
+                                    alignRight = true;
+                                }
+                                else if (dataBaseType == DataBaseType.dbDate)
+                                    data = Common.GetPrintDate(Common.MyCDate(data));
+                                if (hSet.showTotal && !flag1)
+                                    this.SumValue(hSet.fieldName);
+                                if (hSet.MergeColumn && !flag1)
+                                {
+                                    string str5 = data;
+                                    if (string.Compare(Common.MyCStr((object)this.collMergeCollection[hSet.fieldName.ToUpper()]), data) == 0)
+                                        data = "";
+                                    this.collMergeCollection[hSet.fieldName.ToUpper()] = str5;
+                                }
+                                rect = this.PrintColumnData(hSet.fieldName, data, this.DetailFont,(Brush) this.DetailBrush, 0, 0, alignRight, flag1);
+                                rectangle.Height = rectangle.Height + rect.Height;
+                                ++num1;
+                                if (num1 >= this.objReport.collHeadSet.Count)
+                                    break;
+                                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[num1];
+                                this.top = this.top + rect.Height;
+                            }
+                            ++index2;
+                            this.top = minValue;
+                            ++this.top;
+                            empty.Height = System.Math.Max(rectangle.Height, empty.Height);
+                            rectangle = Rectangle.Empty;
+                        }
+                        if (flag1)
+                        {
+                            this.top = this.top + empty.Height;
+                            empty = Rectangle.Empty;
+                            if (this.ShowHorizontalLine)
+                                this.top = this.top + 4;
+                        }
+                        if (this.top > this.MarginBound.Bottom)
+                            throw new Exception("New Page");
+                        flag1 = (!flag1);
+                        this.top = minValue;
+                    }
+                    this.top = this.top + empty.Height + 1;
+                   
+                        ++this.rowNum;
+
+                        if (!(this.rowNum < this.objReport.tb.Rows.Count))
+                            break;
+
+                        if (this.MarginBound.Bottom < this.top && this.RecordNumber < this.NumberOfRecords - 1)
+                            throw new Exception("New Page");
+                        if (this.ShowHorizontalLine)
+                        {
+                            this.graphics.DrawLine(this.HorizontalLinePen, new Point(this.MarginBound.Left, this.top), new Point(this.MarginBound.Right, this.top));
+                            this.top = this.top + 3;
+                        }
+                   
+                }
+                if (!(this.rowNum < this.objReport.tb.Rows.Count))
+                {
+                    --this.rowNum;
+                    if (this.rowNum >= 0)
+                    {
+                        this.graphics.DrawLine(new Pen(Color.Black), this.MarginBound.Left, this.top, this.MarginBound.Right, this.top);
+                        ++this.top;
+                        this.PrintGroupFooter("", str2, str3, str4);
+                    }
+                    ++this.rowNum;
+                    break;
+                }
+                if (this.MarginBound.Bottom < this.top && this.RecordNumber < this.NumberOfRecords - 1)
+                    throw new Exception("New Page");
+                this.graphics.DrawLine(new Pen(Color.Black), this.MarginBound.Left, this.top, this.MarginBound.Right, this.top);
+                ++this.top;
+                this.PrintGroupFooter(str1, str2, str3, str4);
+                if (this.MarginBound.Bottom < this.top && this.RecordNumber < this.NumberOfRecords - 1)
+                    throw new Exception("New Page");
+                
+            }
+            this.PrintReportTotal();
+            if (this.MarginBound.Bottom < this.top && this.RecordNumber < this.NumberOfRecords - 1)
+                throw new Exception("New Page");
+            return false;
+        }
+
+        public Rectangle PrintColumnData(string fieldName, string data, System.Drawing.Font fnt, Brush brush, int left, int length,
+                                        bool alignRight, bool printDummy)
+        {
+            SizeF size = new SizeF(0.0f, 0.0f);
+            return this.PrintColumnData(fieldName, data, fnt, brush, size, left, length, alignRight, printDummy);
+        }
+
+        public Rectangle PrintColumnData(string fieldName, string data, System.Drawing.Font fnt, Brush brush,
+                                         System.Drawing.SizeF tmpsz,int left, int length, bool alignRight, bool printDummy)
+        {
+            System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Near;
+            if (alignRight)
+                stringAlignment = System.Drawing.StringAlignment.Far;
+
+            return this.PrintColumnData(fieldName, data, fnt, brush, tmpsz, left, length, stringAlignment, printDummy);
+        }
+
+        public Rectangle PrintColumnData(string fieldName, string data, System.Drawing.Font fnt, Brush brush, 
+                                        System.Drawing.SizeF tmpsz, int left, int length, System.Drawing.StringAlignment stringAlignment, bool printDummy)
+        {
+            Rectangle rectangle = new Rectangle(left, this.top, 0, 0);
+            
+       
+            if (Common.MyLen(fieldName) > 0)
+            {
+                Rectangle tmprect = (Rectangle)collFieldLocation[fieldName.ToUpper()];
+                left = tmprect.X;
+                tmpsz = new SizeF((float)tmprect.Width, (fnt.GetHeight(this.graphics) * 10.0f));
+            }
+            else if ((double)tmpsz.Width == 0.0 && (double)tmpsz.Height == 0.0)
+            {
+                int a3 = (int)fnt.Size * length;
+                tmpsz = new System.Drawing.SizeF((float)a3, (fnt.GetHeight(graphics) * 10.0f));
+            }
+            
+            System.Drawing.StringFormat stringFormat;
+            stringFormat = new System.Drawing.StringFormat();
+            stringFormat.Alignment = stringAlignment;
+            int charactersFitted;
+            int numLinesFilled;
+
+            //Determine the size of string being printed
+            System.Drawing.SizeF strSize = this.graphics.MeasureString(data, fnt, tmpsz, stringFormat,  out charactersFitted, out numLinesFilled); 
+            float lineHeight = strSize.Height;
+            if(!printDummy)
+                this.graphics.DrawString(data, fnt, brush, new RectangleF((float)left, (float)this.top, tmpsz.Width, lineHeight), stringFormat);
+            rectangle.Height = (int) lineHeight;
+            rectangle.X = left;
+            rectangle.Width = (int) tmpsz.Width;
+            return rectangle;
+        }
+
+        public void PrintColumnHeader()
+        {
+            int left = this.MarginBound.Left;
+            Rectangle empty1 = new Rectangle(left, this.top, 0, 0);
+            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
+            Rectangle rectangle = new Rectangle(0, 0, 0, 0);
+            this.graphics.DrawLine(new Pen(Color.Black), new Point(this.MarginBound.Left, this.top), new Point(this.MarginBound.Right, this.top));
+            ++this.top;
+            int top = this.top;
+            int num1 = 0;
+            int index1 = 0;
+            bool flag = false;
+            while (index1 < this.objReport.collHeadSet.Count)
+            {
+                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+
+                if (this.ShowVerticalLine)
+                    this.graphics.DrawLine(this.VerticalLinePen, new Point(left, this.MarginBound.Top), new Point(left, this.MarginBound.Bottom));
+                if (this.pageNo == 1)
+                {
+                    ArrayList arrayList = new ArrayList();
+                    int index2 = index1;
+                    int val1 = 0;
+                    while (index2 < this.objReport.collHeadSet.Count && (num1 == hSet.ColumnPosition))
+                    {
+                        bool alignRight = false;
+                        Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
+                        DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                        if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
+                            alignRight = true;
+
+                        empty1 = this.PrintColumnData("", hSet.caption, this.ColumnHeaderFont,
+                                                (Brush)this.ColumnHeaderBrush, left, hSet.length, false, true);
+
+                        if (flag && !alignRight)
+                            empty1.X += 5;
+                        if (!this.collFieldLocation.ContainsKey(hSet.fieldName.ToUpper()))
+                            this.collFieldLocation.Add(hSet.fieldName.ToUpper(), empty1);
+                        flag = alignRight;
+                        arrayList.Add(hSet.fieldName.ToUpper());
+                        ++index2;
+                        val1 = System.Math.Max(empty1.Width, val1);
+                        if (index2 >= this.objReport.collHeadSet.Count)
+                            break;
+                        hSet = (clsPridalinReportSetting) this.objReport.collHeadSet[index2];
+                    }
+
+                    //fix the width of all columns same to max width 
+                    foreach (string fieldName in arrayList)
+                    {
+                        Rectangle rectangle1 = (Rectangle)this.collFieldLocation[fieldName];
+                        rectangle1.Width = val1;
+                        this.collFieldLocation[fieldName] = rectangle1;
+                    }
+                }
+                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                while (index1 < this.objReport.collHeadSet.Count && (num1 == hSet.ColumnPosition))
+                {
+                    bool alignRight = false;
+                    Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
+                    DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                    if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
+                        alignRight = true;
+                    empty1 = this.PrintColumnData(hSet.fieldName, hSet.caption, this.ColumnHeaderFont, (Brush)this.ColumnHeaderBrush,
+                                                left, hSet.length, alignRight, false);
+                    ++index1;
+                    if (index1 >= this.objReport.collHeadSet.Count)
+                        break;
+                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                    rectangle.Height = rectangle.Height + empty1.Height;
+                    this.top = this.top + empty1.Height;
+                }
+                this.top = top;
+                ++num1;
+                if (num1 >= this.objReport.collHeadSet.Count)
+                    break;
+                left = left + empty1.Width;
+                empty2.Height = System.Math.Max(rectangle.Height, empty2.Height);
+                rectangle = Rectangle.Empty;
+            }
+            this.top = this.top + empty2.Height;
+            ++this.top;
+            this.graphics.DrawLine(new Pen(Color.Black), new Point(this.MarginBound.Left, this.top), new Point(this.MarginBound.Right, this.top));
+            ++this.top;
+          
+        }
+
+        public override void PrintGroupTotalRow(string groupField)
+        {
+            int left = this.MarginBound.Left;
+            int num1 = this.MarginBound.Right;
+            System.Drawing.Font gf = this.GroupFont;
+            float fontHeight = gf.GetHeight(graphics);
+            Rectangle rectangle = new Rectangle(this.MarginBound.Left, this.top, 0, (int)fontHeight);
+            Rectangle empty1 = new Rectangle(0, 0, 0, 0);
+            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
+            int top = this.top;
+            if (Common.MyLen(groupField) > 0)
+            {
+                bool flag = false;
+                int index1 = 0;
+                int index2 = 0;
+                while (index1 < this.objReport.collHeadSet.Count)
+                {
+                    for (clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1]; index1 < this.objReport.collHeadSet.Count && (index2 == hSet.ColumnPosition); hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1])
+                    {
+                        if (hSet.showTotal)
+                        {
+                            flag = true;
+                            clsTotal clsTotal = (clsTotal)this.collSum[hSet.fieldName];
+                            double val = 0.0;
+
+                            if (groupField == this.objReport.GroupField1)
+                                val = Common.MyCDbl(clsTotal.group1Total);
+                            else if (groupField == this.objReport.GroupField2)
+                                val = Common.MyCDbl(clsTotal.group2Total);
+                            else if (groupField == this.objReport.GroupField3)
+                                val = Common.MyCDbl(clsTotal.group3Total);
+                            else if (groupField == this.objReport.GroupField4)
+                                val = Common.MyCDbl(clsTotal.group4Total);
+
+                            Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
+                            DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                            string str = "0";
+                            if (dataBaseType == DataBaseType.dbFloat)
+                            {
+                                str = Common.myformat(val, hSet.ShowDrCr, true, 10, 2);
+                            }
+                            else
+                            {
+                                str = Common.MyCStr(val);
+                            }
+                            rectangle = this.PrintColumnData(hSet.fieldName, str, gf, GroupBrush, 0, 0, true, false);
+                            empty2.Height += rectangle.Height;
+                            this.top += rectangle.Height;
+                        }
+                        ++index1;
+                        if (index1 >= this.objReport.collHeadSet.Count)
+                            break;
+                    }
+                    ++index2;
+                    empty1.Height = System.Math.Max(empty1.Height, empty2.Height);
+                    empty2 = Rectangle.Empty;
+                    this.top = top;
+                }
+                if (flag)
+                    this.PrintColumnData("", "Total", gf, GroupBrush, left, 5, false, false);
+                this.top = this.top + (empty1.Height + 1);
+
+                if (flag)
+                    this.graphics.DrawLine(new Pen(GroupBrush), new PointF(this.MarginBound.Left, this.top), new PointF(this.MarginBound.Right, this.top));
+                ++this.top;
+                this.ResetGroupTotal(groupField);
+            }
+        }
+
+        public override void PrintReportTotal()
+        {
+            bool flag = false;
+            int index1 = 1;
+            int index2 = 0;
+            int top = this.top;
+            Rectangle empty1 = new Rectangle(0, 0, 0, 0);
+            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
+            while (index1 < this.objReport.collHeadSet.Count)
+            {
+                Rectangle empty = new Rectangle(0, 0, 0, 0);
+                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                
+                while (hSet.ColumnPosition == index2)
+                {
+                    if (hSet.showTotal)
+                    {
+                        clsTotal clsTotal = (clsTotal)this.collSum[hSet.fieldName];
+                        double num1 = Common.MyCDbl(clsTotal.grandTotal);
+                        Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
+                        DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                        string str = "0";
+                        if (dataBaseType == DataBaseType.dbFloat)
+                        {
+                            str = Common.myformat(num1, hSet.ShowDrCr, true, 10, 2);
+                        }
+                        else
+                        {
+                            str = Common.MyCStr(num1);
+                        }
+                        flag = true;
+                        empty = this.PrintColumnData(hSet.fieldName, str, this.GrandTotalFont, (Brush)this.GrandTotalBrush, 100, (int)hSet.length, true, false);
+                        empty2.Height += empty.Height;
+                    }
+                    ++index1;
+                    if (index1 >= this.objReport.collHeadSet.Count)
+                        break;
+                    this.top += empty.Height;
+                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                }
+                empty1.Height = System.Math.Max(empty1.Height, empty2.Height);
+                empty2 = Rectangle.Empty;
+                ++index2;
+                this.top = top;
+            }
+            if (flag)
+                this.PrintColumnData("", "Grand Total", this.GrandTotalFont, (Brush)this.GrandTotalBrush,(int) this.MarginBound.Left, (int)10, false,(bool) false);
+            this.top = this.top + (empty1.Height + 5);
+            this.PrintFooter();
+        }
+
+        public void PrintHeaderFooter(ArrayList headerFooter, int row, int left, System.Drawing.Font fnt)
+        {
+            int top = this.top;
+            ArrayList arrayList = (ArrayList)headerFooter[0];
+            bool flag = true;
+            for (int index1 = 1; index1 <= 2; ++index1)
+            {
+                int index2 = 0;
+                Rectangle rectangle = new Rectangle(0, this.top, 0, 0);
+                while (index2 < arrayList.Count)
+                {
+                    clsHeaderFooter clsHeaderFooter = (clsHeaderFooter)arrayList[index2];
+                    int lineNumber = clsHeaderFooter.LineNumber;
+                    string str = "";
+                    bool alignRight = false;
+                    int length2 = clsHeaderFooter.Length;
+                    int val1 = 0;
+                    int x = left;
+                    int num1 = 0;
+                    while (index2 < arrayList.Count && (lineNumber == clsHeaderFooter.LineNumber))
+                    {
+                        ++num1;
+                        str = clsHeaderFooter.Value;
+                        int num2;
+                        if (num1 == clsHeaderFooter.Column)
+                        {
+                            length2 = (int)fnt.Size * clsHeaderFooter.Length;
+                        }
+                        else
+                        {
+                            while (num1 < clsHeaderFooter.Column)
+                            {
+                                num2 = clsHeaderFooter.Length;
+                                length2 = (int)fnt.Size * num2;
+                                x += length2;
+                                ++num1;
+                            }
+                        }
+                        SizeF tmpsz = new SizeF((float)length2, 0.0f);
+                        if (clsHeaderFooter.ValueType == PridalinValueType.Field)
+                        {
+                            str = Common.MyCStr(this.objReport.tb.Rows[row][str]);
+                            Type type = this.objReport.tb.Columns[clsHeaderFooter.Value].DataType;
+                            DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
+                            if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
+                            {
+                                str = Common.myformat(str);
+                                alignRight = true;
+                            }
+                        }
+                        rectangle = this.PrintColumnData("", str, fnt, (Brush)this.GroupHeaderBrush, tmpsz, x, length2, alignRight, flag);
+                        val1 = System.Math.Max(rectangle.Height, val1);
+                        ++index2;
+                        if (index2 >= arrayList.Count)
+                            break;
+                        x += length2;
+                        clsHeaderFooter = (clsHeaderFooter)arrayList[index2];
+                    }
+                    this.top = this.top + (val1 + 1);
+                }
+                if (this.top > this.MarginBound.Bottom)
+                    throw new Exception("New Page");
+                if (flag)
+                    this.top = top;
+                flag = false;
+            }
+        }
+
+        public void PrintGroupHeader(ArrayList groupHeader)
+        {
+            if (groupHeader == null)
+                return;
+            this.PrintHeaderFooter(groupHeader, this.rowNum, this.MarginBound.Left, this.GroupHeaderFont);
+            this.graphics.DrawLine(new Pen(this.GroupHeaderBrush), new PointF((float)this.MarginBound.Left, (float)this.top), new PointF((float)this.MarginBound.Right, (float)this.top));
+        }
+
+        public override void PrintGroupFooter(ArrayList groupFooter)
+        {
+            if (groupFooter == null)
+                return;
+            int left = (int)(this.MarginBound.Left + this.GroupFooterFont.Size * 6.0f);
+            this.PrintHeaderFooter(groupFooter, this.prevRowNum, left, this.GroupFooterFont);
+        }
+    }
+}

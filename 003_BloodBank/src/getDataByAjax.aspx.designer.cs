@@ -1,0 +1,7 @@
+namespace BloodBank
+{
+    public partial class getDataByAjax
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
