@@ -1095,7 +1095,7 @@ namespace TelreTor
         #endregion
 
         #region "Update stored procedures"
-        public static Boolean UpdateTable(string tableName, ColumnDataCollection objColumnDataCollection, PridalinUpdateTableType updateTableType, string whereClause, System.Data.Common.DbConnection conn, System.Data.Common.DbTransaction trans)
+        public static Boolean UpdateTable(string tableName, ColumnDataCollection objColumnDataCollection, PridalinUpdateTableType updateTableType, string whereClause, System.Data.Common.DbConnection conn, System.Data.Common.DbTransaction trans = null)
         {
             Boolean returnValue = false;
             System.Data.Common.DbConnection tmpconn = null;

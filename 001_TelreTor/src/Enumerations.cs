@@ -63,6 +63,7 @@ namespace TelreTor
 
     public enum PridalinReportType
     {
+        pridalinNONE = 0,
         Type1 = 1,
         Type2 = 2,
         Type3 = 4,

@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.SessionState;
 using System.Web.Configuration;
 using System.Data.SqlClient;
-using PDFplus;
 
 
 namespace TelreTor

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using ClassePDFPlus;
 
 namespace TelreTor
 {

@@ -4,7 +4,6 @@
  * one of them without checking range or null.
  */
 using System;
-using ClassePDFplus;
 
 
    

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SomeVBFunctions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;

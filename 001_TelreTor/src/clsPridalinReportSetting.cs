@@ -256,6 +256,7 @@ namespace TelreTor
             objReport.tb = dt;
             return HTMLPreview(objReport, StartPos, EndPos, isCompanyInfo);
         }
+#if CLASSEPDFPLUS // needs ClassePDFplus.clsPDFCreator, which no registry serves (see README)
         public static void ShowReportOutputPDF(string reportType, string reportID, ArrayList Coll, System.Data.DataTable dt, string caption, ArrayList HeaderColl, ArrayList FooterColl, string GroupField1, string GroupDescriptionField1, ArrayList GroupHeader1, ArrayList GroupFooter1, string GroupField2, string GroupDescriptionField2, ArrayList GroupHeader2, ArrayList GroupFooter2, string GroupField3, string GroupDescriptionField3, ArrayList GroupHeader3, ArrayList GroupFooter3, string GroupField4, string GroupDescriptionField4, ArrayList GroupHeader4, ArrayList GroupFooter4, bool isCompanyInfo, bool GrandTotal)
         {
             clsPridalinReport objReport = new clsPridalinReport();
@@ -344,6 +345,7 @@ namespace TelreTor
             clsReportWriterPDF objRPW = new clsReportWriterPDF(objReport);
             objRPW.Print(isCompanyInfo);
         }
+#endif
         private static System.Data.DataTable GetDataOfSelectedRange(System.Data.DataTable dtDataTable, int stPos, int EPos)
         {
             System.Data.DataTable dt = dtDataTable.Clone();

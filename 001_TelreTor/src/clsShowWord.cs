@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SomeVBFunctions;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -47,7 +47,7 @@ public class frmGroupMaster : System.Web.UI.Page
                 }
                 
                 Record.Add("IsDonate", cd1);
-                Common.UpdateTable("Ap_quesGroup", Record, PridalinUpdateTableType.ADD, "", SQLconn);
+                Common.UpdateTable("Ap_quesGroup", Record, PridalinUpdateTableType.Insert, "", SQLconn);
                 return true;
             }
             else

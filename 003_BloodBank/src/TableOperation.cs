@@ -20,7 +20,7 @@ public class TableOperation
 		 
 	}
     //To get result from a table
-    public static DataTable getTable(string tableName, string whereCon, string columnName, string orderBy)
+    public static DataTable getTable(string tableName, string whereCon, string columnName = "", string orderBy = "")
     {
         DbConnection dbcon = null;
         try

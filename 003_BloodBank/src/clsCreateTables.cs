@@ -362,7 +362,7 @@ public class clsCreateTables
                     Record.Add("expirydays", 0);
                     Record.Add("createby", Common.MyCStr(HttpContext.Current.Session["user"]));
                     Record.Add("createdate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
-                    Common.UpdateTable("AP_BloodCompMast", Record, PridalinUpdateTableType.ADD, "", SQLconn);
+                    Common.UpdateTable("AP_BloodCompMast", Record, PridalinUpdateTableType.Insert, "", SQLconn);
                 }
                 catch (Exception)
                 { 

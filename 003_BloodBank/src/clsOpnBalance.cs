@@ -104,11 +104,11 @@ namespace BloodBank
                                     itemTrnData.Add("ri", 1);
                                     if (itemHeaderData.Count > 2)
                                     {
-                                        TelreTor.Common.UpdateTable("Ap_CompStock", itemHeaderData, PridalinUpdateTableType.ADD, "", con);
+                                        TelreTor.Common.UpdateTable("Ap_CompStock", itemHeaderData, PridalinUpdateTableType.Insert, "", con);
                                     }
                                     if (itemTrnData.Count > 3)
                                     {
-                                        TelreTor.Common.UpdateTable("Ap_CompStockTR", itemTrnData, PridalinUpdateTableType.ADD, "", con);
+                                        TelreTor.Common.UpdateTable("Ap_CompStockTR", itemTrnData, PridalinUpdateTableType.Insert, "", con);
                                     }
                                 }
                             }

@@ -10,7 +10,6 @@
  */
 using System;
 using System.Web;
-using ArDal;
 using System.Web.Script.Serialization;
 
 namespace BloodBank

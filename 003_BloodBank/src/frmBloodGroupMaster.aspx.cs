@@ -110,7 +110,7 @@ namespace BloodBank
 
 
                     data.Add("Code", code);
-                    Common.UpdateTable("AP_BloodGroupMast", data, PridalinUpdateTableType.Add, "", thisConnection, null);
+                    Common.UpdateTable("AP_BloodGroupMast", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
                 }
                 else
                 {

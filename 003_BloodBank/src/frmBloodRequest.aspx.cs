@@ -103,7 +103,7 @@ namespace BloodBank
                     S.Add("Code", code);
                     S.Add("EncodeBy", Common.MyCStr(Session["user"]));
                     S.Add("EncodeDate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
-                    Common.UpdateTable("Ap_BloodRequest", S, PridalinUpdateTableType.Add, "", con, (DbTransaction)null);
+                    Common.UpdateTable("Ap_BloodRequest", S, PridalinUpdateTableType.Insert, "", con, (DbTransaction)null);
                 }
 
                 return true;

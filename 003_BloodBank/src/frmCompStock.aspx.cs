@@ -88,7 +88,7 @@ namespace BloodBank
                 colValue.Add("expirydate", Common.MyCDate(Common.MyCStr(txtExpDate.Text)));
                 colValue.Add("compdate", Common.MyCDate(DateTime.Now));
                 colValue.Add("TC", "CB");
-                Common.UpdateTable("Ap_CompStock", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                Common.UpdateTable("Ap_CompStock", colValue, PridalinUpdateTableType.Insert, "", cn);
                 dtMaxVal = TableOperation.getTable("Ap_CompStockTR", "", "max(code) as code", "");
                 if ((dtMaxVal != null) && (dtMaxVal.Rows.Count > 0) && (Common.MyLen(dtMaxVal.Rows[0]["code"]) > 0))
                 {
@@ -135,7 +135,7 @@ namespace BloodBank
                                     colValue.Add("RI", 1);
                                     if (DefaultQty > 0)
                                     {
-                                        Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                                        Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.Insert, "", cn);
                                     }
                                 }
                             }
@@ -160,7 +160,7 @@ namespace BloodBank
                 colValue.Add("qty", Common.MyCDbl(txtAvailQty.Text));
                 colValue.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 colValue.Add("ri", -1);
-                Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.Insert, "", cn);
 
                 return true;
             }
@@ -250,7 +250,7 @@ namespace BloodBank
                 colValue.Add("expirydate", Common.MyCDate(Common.MyCStr(txtExpDate.Text)));
                 colValue.Add("compdate", Common.MyCDate(DateTime.Now));
                 colValue.Add("TC", "CB");
-                Common.UpdateTable("Ap_CompStock", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                Common.UpdateTable("Ap_CompStock", colValue, PridalinUpdateTableType.Insert, "", cn);
                 dtMaxVal = TableOperation.getTable("Ap_CompStockTR", "", "max(code) as code", "");
                 if ((dtMaxVal != null) && (dtMaxVal.Rows.Count > 0) && (Common.MyLen(dtMaxVal.Rows[0]["code"]) > 0))
                 {
@@ -320,7 +320,7 @@ namespace BloodBank
                     colValue.Add("RI", 1);
                     if (DefaultQty > 0)
                     {
-                        Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                        Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.Insert, "", cn);
                     }
                 }
                 //saving whole bllod collected
@@ -342,7 +342,7 @@ namespace BloodBank
                 colValue.Add("qty", Common.MyCDbl(txtAvailQty.Text));
                 colValue.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 colValue.Add("ri", -1);
-                Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.TYPE_INSERT, "", cn);
+                Common.UpdateTable("Ap_CompStockTR", colValue, PridalinUpdateTableType.Insert, "", cn);
                 return true;
             }
             catch (System.Data.SqlClient.SqlException ex)

@@ -210,7 +210,7 @@ namespace BloodBank
                     data.Add("createdate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
 
                     data.Add("Code", code);
-                    Common.UpdateTable("AP_BloodCompMast", data, PridalinUpdateTableType.Add, "", thisConnection , null);
+                    Common.UpdateTable("AP_BloodCompMast", data, PridalinUpdateTableType.Insert, "", thisConnection , null);
                 }
                 else
                 {

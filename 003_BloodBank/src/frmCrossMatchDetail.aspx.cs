@@ -172,7 +172,7 @@ namespace BloodBank
                 {
                     table1.Add("isAccept", 0);
                 }
-                TelreTor.Common.UpdateTable("AP_CrossMatch", table1, PridalinUpdateTableType.ADD, "", con);
+                TelreTor.Common.UpdateTable("AP_CrossMatch", table1, PridalinUpdateTableType.Insert, "", con);
             
                 return true;
             }

@@ -80,13 +80,13 @@ namespace BloodBank
                     param.Add("createby", TelreTor.Common.MyCStr(Session["user"]));
                     param.Add("createdate", TelreTor.Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
                     param.Add("Code", code);
-                    TelreTor.Common.UpdateTable("AP_DonarTypMast", param, PridalinUpdateTableType.ADD, "", con);
+                    TelreTor.Common.UpdateTable("AP_DonarTypMast", param, PridalinUpdateTableType.Insert, "", con);
                 }
                 else
                 {
                     param.Add("moduser", TelreTor.Common.MyCStr(Session["user"]));
                     param.Add("moddate", TelreTor.Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
-                    TelreTor.Common.UpdateTable("AP_DonarTypMast", param, PridalinUpdateTableType.UPDATE, "code='" + clsQuery.escapeSql(code) + "'", con);
+                    TelreTor.Common.UpdateTable("AP_DonarTypMast", param, PridalinUpdateTableType.Update, "code='" + clsQuery.escapeSql(code) + "'", con);
                 }
                 return true;
             }

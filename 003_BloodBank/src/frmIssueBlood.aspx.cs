@@ -92,7 +92,7 @@ namespace BloodBank
                 data.Add("issueunit", Common.MyCStr(txtIssueUnit.Text));
                 data.Add("issueqty", Common.MyCDbl(txtIssueQty.Text));
 
-                Common.UpdateTable("AP_IssueBlood", data, PridalinUpdateTableType.Add, "", thisConnection, null);
+                Common.UpdateTable("AP_IssueBlood", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
 
                 mtable = TableOperation.getTable("Ap_CompStock", "", "max(code) as code", "");
                 data = new ColumnDataCollection();
@@ -102,7 +102,7 @@ namespace BloodBank
                 data.Add("qty", Common.MyCStr(txtIssueQty.Text));
                 data.Add("compdate", Common.MyCDate(DateTime.Now));
                 data.Add("TC", "CI");
-                Common.UpdateTable("Ap_CompStock", data, PridalinUpdateTableType.Add, "", thisConnection, null);
+                Common.UpdateTable("Ap_CompStock", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
 
                 string ix = "";
                 data = new ColumnDataCollection();
@@ -127,7 +127,7 @@ namespace BloodBank
 
 
 
-                Common.UpdateTable("Ap_CompStockTR", data, PridalinUpdateTableType.Add, "", thisConnection, null);
+                Common.UpdateTable("Ap_CompStockTR", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
 
                 return true;
             }

@@ -181,7 +181,7 @@ namespace FixedAssetsMgmtClasses
             cols.Add("MachineId", ipAddr);
             cols.Add("MachineName", strHostName);
             cols.Add("APPNAME", "Asset Management");
-            Common.UpdateTable(clsTableName.LoginStateTable, cols, PridalinUpdateTableType.Add, "", tmpConn, trans);
+            Common.UpdateTable(clsTableName.LoginStateTable, cols, PridalinUpdateTableType.Insert, "", tmpConn, trans);
             return recCode;
         }
 

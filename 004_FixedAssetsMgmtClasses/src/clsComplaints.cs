@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Common;
 using System.Data.Odbc;
 using TelreTor;
-using SomeVBFunctions;
 
 namespace FixedAssetsMgmtClasses
 {
@@ -91,8 +90,8 @@ namespace FixedAssetsMgmtClasses
         public static DataTable GetComplaintsForAsset(string AssetCode, DbConnection conn, DbTransaction trans)
         {
             string strSQL = @"Select ERP_FA_Complaints.Code,ERP_FA_Complaints.FACODE,ERP_FA_FixedAssets.Description,"
-                            + Common.GetDBDateStringInFormat("ERP_FA_Complaints.IDate", Common.PRIDALINWebDateFormat.SystemDate) + @" as CDate,ERP_FA_Complaints.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_Complaints.ComplaintsBy,ERP_FA_Complaints.ReceivingUser,ERP_FA_Complaints.ComplaintNo,"
-                            + Common.GetDBDateStringInFormat("ERP_FA_Complaints.ExpResolveDate", Common.PRIDALINWebDateFormat.SystemDate) + @" as ExpectedTill,ERP_FA_Complaints.Remarks
+                            + Common.GetDBDateStringInFormat("ERP_FA_Complaints.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + @" as CDate,ERP_FA_Complaints.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_Complaints.ComplaintsBy,ERP_FA_Complaints.ReceivingUser,ERP_FA_Complaints.ComplaintNo,"
+                            + Common.GetDBDateStringInFormat("ERP_FA_Complaints.ExpResolveDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + @" as ExpectedTill,ERP_FA_Complaints.Remarks
                             from ((ERP_FA_Complaints left outer join  ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_Complaints.FACODE)
                             left outer join ERP_Vendor on ERP_Vendor.Code=ERP_FA_Complaints.Vendor)
                             where FACode='" + clsCommon.EscapeSql(AssetCode) + "'";
@@ -123,11 +122,11 @@ namespace FixedAssetsMgmtClasses
             if (isNew)
             {
                 cols.Add("CODE", Code);
-                Common.UpdateTable(clsTableName.Complaints, cols, PridalinUpdateTableType.Add, "", conn, trans);
+                Common.UpdateTable(clsTableName.Complaints, cols, PridalinUpdateTableType.Insert, "", conn, trans);
             }
             else
             {
-                Common.UpdateTable(clsTableName.Complaints, cols, PridalinUpdateTableType.Modify, "CODE='" + clsCommon.EscapeSql(Code) + "'", conn, trans);
+                Common.UpdateTable(clsTableName.Complaints, cols, PridalinUpdateTableType.Update, "CODE='" + clsCommon.EscapeSql(Code) + "'", conn, trans);
             }
             return true;
         }
@@ -143,8 +142,8 @@ namespace FixedAssetsMgmtClasses
         public static DataTable GetComplaintsRegister(DbConnection conn, DbTransaction trans, string query, DateTime from, DateTime to)
         {
             string strSQL = @"select facode, icode ,ERP_Store_ItemMaster.name as ItemName, currloccode, locname, vendor,ERP_commoncontacts.name as VendorName,"
-                          + Common.GetDBDateStringInFormat("idate ", Common.PRIDALINWebDateFormat.SystemDate) + " as idate, remarks,"
-                          + Common.GetDBDateStringInFormat("expresolvedate ", Common.PRIDALINWebDateFormat.SystemDate) + " as completedate, "
+                          + Common.GetDBDateStringInFormat("idate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + " as idate, remarks,"
+                          + Common.GetDBDateStringInFormat("expresolvedate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + " as completedate, "
                           + " case when expresolvedate <= " + Common.GetDateString(to) + " then 'Completed'  else 'Pending' end Status"
                           + @" from ERP_FA_Complaints left outer join ERP_FA_FixedAssets  
                                on ERP_FA_FixedAssets.code = ERP_FA_Complaints.facode

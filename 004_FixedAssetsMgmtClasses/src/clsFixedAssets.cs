@@ -190,11 +190,11 @@ namespace FixedAssetsMgmtClasses
             if (isNew)
             {
                 pData.Add("CODE", CODE);
-                Common.UpdateTable("ERP_FA_FixedAssets", pData, PridalinUpdateTableType.isInsert, "", conn, trans);
+                Common.UpdateTable("ERP_FA_FixedAssets", pData, PridalinUpdateTableType.Insert, "", conn, trans);
             }
             else
             {
-                Common.UpdateTable("ERP_FA_FixedAssets", pData, PridalinUpdateTableType.isUpdate, "CODE='" + EscapeSql(CODE) + "'", conn, trans);
+                Common.UpdateTable("ERP_FA_FixedAssets", pData, PridalinUpdateTableType.Update, "CODE='" + EscapeSql(CODE) + "'", conn, trans);
             }
 
             return true;
@@ -211,7 +211,7 @@ namespace FixedAssetsMgmtClasses
         public static System.Data.DataTable getQueryforAsset(String query, DbConnection conn, DbTransaction trans)
         {
             string vSql;
-            if (Common.DBType == PridalinDBType.isSqlServer)
+            if (Common.DBType == PridalinDBType.Sql)
             {
                 vSql = "select fa.Code,Description,ICode,ModelNo,SERIAL,Make,BatchNo,OurSNO, FACost,FALife,AfterLifeCost,CostingDate, ERP_FA_LocationMasterNew.locname as Location, (select max(ERP_commoncontacts.Name) from ERP_FA_AMCS left outer join ERP_commoncontacts on ERP_FA_AMCS.VENDOR=ERP_commoncontacts.code where ERP_FA_AMCS.facode=fa.code) as lastvendor  from ERP_FA_FixedAssets fa left outer join ERP_FA_LocationMasterNew  on fa.currloccode = ERP_FA_LocationMasterNew.acode " + query;
             }

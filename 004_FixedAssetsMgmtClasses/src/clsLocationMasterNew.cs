@@ -77,12 +77,12 @@ namespace FixedAssetsMgmtClasses
             if (isNew)
             {
                 pData.Add("acode", CODE);
-                Common.UpdateTable("ERP_FA_LocationMasterNew", pData, PridalinUpdateTableType.isInsert, "", conn, trans);
+                Common.UpdateTable("ERP_FA_LocationMasterNew", pData, PridalinUpdateTableType.Insert, "", conn, trans);
 
             }
             else
             {
-                Common.UpdateTable("ERP_FA_LocationMasterNew", pData, PridalinUpdateTableType.isUpdate, "acode='" + EscapeSql(CODE) + "'", conn, trans);
+                Common.UpdateTable("ERP_FA_LocationMasterNew", pData, PridalinUpdateTableType.Update, "acode='" + EscapeSql(CODE) + "'", conn, trans);
             }
             return true;
         }

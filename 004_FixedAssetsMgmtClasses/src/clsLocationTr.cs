@@ -62,7 +62,7 @@ namespace FixedAssetsMgmtClasses
         }
    
         public static System.Data.DataTable getLocationsForAsset(String code, DbConnection conn, DbTransaction trans) {
-            String vSql = "select code, " + Common.GetDBDateStringInFormat("ERP_FA_LocationTR.fromdate ", Common.PRIDALINWebDateFormat.PRIDALIN_ddmmyyyy) + " as frmdate," + Common.GetDBDateStringInFormat("ERP_FA_LocationTR.changedate ", Common.PRIDALINWebDateFormat.PRIDALIN_ddmmyyyy) + " as changedate, ERP_FA_LocationMasterNew.locname as location from  ERP_FA_LocationTR left outer join ERP_FA_LocationMasterNew on ERP_FA_LocationTR.location = ERP_FA_LocationMasterNew.acode where facode = '" + EscapeSql(code) + "' order by fromdate desc";
+            String vSql = "select code, " + Common.GetDBDateStringInFormat("ERP_FA_LocationTR.fromdate ", Common.PRIDALINWebDateFormat.ddMMyyy) + " as frmdate," + Common.GetDBDateStringInFormat("ERP_FA_LocationTR.changedate ", Common.PRIDALINWebDateFormat.ddMMyyy) + " as changedate, ERP_FA_LocationMasterNew.locname as location from  ERP_FA_LocationTR left outer join ERP_FA_LocationMasterNew on ERP_FA_LocationTR.location = ERP_FA_LocationMasterNew.acode where facode = '" + EscapeSql(code) + "' order by fromdate desc";
             return Common.GetTable(vSql, "ERP_FA_LocationTR", conn, trans);
         }
 
@@ -84,7 +84,7 @@ namespace FixedAssetsMgmtClasses
             pData.Add("ChangeReason", Common.MyLen(ChangeReason) > 0 ? ChangeReason : null);
             pData.Add("FromDate",  FromDate);
 
-            Common.UpdateTable("ERP_FA_LocationTR", pData, PridalinUpdateTableType.isInsert, "", conn, trans);
+            Common.UpdateTable("ERP_FA_LocationTR", pData, PridalinUpdateTableType.Insert, "", conn, trans);
 
             return true;
 
@@ -95,7 +95,7 @@ namespace FixedAssetsMgmtClasses
         {
             TelreTor.ColumnDataCollection pData = new ColumnDataCollection();
             pData.Add("changedate", ChangeDate);
-            Common.UpdateTable("ERP_FA_LocationTR", pData, PridalinUpdateTableType.isUpdate, "facode = '" + EscapeSql(FACODE) + "' and changedate is NULL", conn, trans);
+            Common.UpdateTable("ERP_FA_LocationTR", pData, PridalinUpdateTableType.Update, "facode = '" + EscapeSql(FACODE) + "' and changedate is NULL", conn, trans);
 
             return true;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.Odbc;
 using TelreTor;
 using System.Data.Common;
-using SomeVBFunctions;
 
 namespace FixedAssetsMgmtClasses
 {

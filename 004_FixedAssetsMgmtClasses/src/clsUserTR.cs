@@ -83,11 +83,11 @@ namespace FixedAssetsMgmtClasses
             if (isNew)
             {
                 cdc.Add("Code", Code);
-                Common.UpdateTable("FA_UserTR", cdc, PridalinUpdateTableType.INSERT, "", conn, trans);
+                Common.UpdateTable("FA_UserTR", cdc, PridalinUpdateTableType.Insert, "", conn, trans);
             }
             else
             {
-                Common.UpdateTable("FA_UserTR", cdc, PridalinUpdateTableType.UPDATE, " Code = '" + (Code ?? "").Replace("'", "''") + "'", conn, trans);
+                Common.UpdateTable("FA_UserTR", cdc, PridalinUpdateTableType.Update, " Code = '" + (Code ?? "").Replace("'", "''") + "'", conn, trans);
 
             }
             return true;
@@ -98,9 +98,9 @@ namespace FixedAssetsMgmtClasses
             string sstr;
             sstr = "select FA_UserTR.code,facode,description ," + 
                 "icode,currloccode,locname,FA_UserTR.patno,patient.name ,FA_UserTR.username," +
-                 Common.GetDBDateStringInFormat("FA_UserTR.fromdatetime", Common.PRIDALINWebDateFormat.DateTimeValue) +
+                 Common.GetDBDateStringInFormat("FA_UserTR.fromdatetime", Common.PRIDALINWebDateFormat.PRIDALINShowDateTime) +
                  " as fromdate , " +
-                 Common.GetDBDateStringInFormat("FA_UserTR.todatetime", Common.PRIDALINWebDateFormat.DateTimeValue) +
+                 Common.GetDBDateStringInFormat("FA_UserTR.todatetime", Common.PRIDALINWebDateFormat.PRIDALINShowDateTime) +
                  " as todate from FA_UserTR left outer join ERP_FA_FixedAssets on FA_UserTR.facode = ERP_FA_FixedAssets.code " +
                  "left outer join ERP_FA_LocationMasterNew on ERP_FA_FixedAssets.currloccode = ERP_FA_LocationMasterNew.acode " +
                  "left outer join bills on FA_UserTR.patno=bills.patno " +
@@ -228,16 +228,16 @@ namespace FixedAssetsMgmtClasses
         {
             string SqlStmt;
             SqlStmt = "Select ERP_FA_AMCS.Code,ERP_FA_AMCS.FACODE,ERP_FA_FixedAssets.Description," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as CDate," +
                         Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.AMC),"'AMC'",
                                        Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.WARRANTY),"'Warranty'", "'Others'")) +
                         " as ContractType,ERP_FA_AMCS.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_AMCS.VRefNo as VendorInvoiceNo," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ",Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ",Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as InvoiceDate," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceStart," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor) where FACode='" + (AssetCode ?? "").Replace("'", "''") + "'";
@@ -273,11 +273,11 @@ namespace FixedAssetsMgmtClasses
             if (isNew)
             {
                 cdc.Add("CODE", Code);
-                Common.UpdateTable("ERP_FA_AMCS", cdc, PridalinUpdateTableType.INSERT, "", conn, trans);
+                Common.UpdateTable("ERP_FA_AMCS", cdc, PridalinUpdateTableType.Insert, "", conn, trans);
             }
             else
             {
-                Common.UpdateTable("ERP_FA_AMCS", cdc, PridalinUpdateTableType.UPDATE, "CODE='" + (Code ?? "").Replace("'", "''") + "'", conn, trans);
+                Common.UpdateTable("ERP_FA_AMCS", cdc, PridalinUpdateTableType.Update, "CODE='" + (Code ?? "").Replace("'", "''") + "'", conn, trans);
             }
             return true;
         }
@@ -286,17 +286,17 @@ namespace FixedAssetsMgmtClasses
         {
             string SqlStmt;
             SqlStmt = "Select ERP_FA_AMCS.Code,ERP_FA_AMCS.FACODE,ERP_FA_FixedAssets.Description," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as CDate," +
                         Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.AMC), "'AMC'",
                                        Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.WARRANTY), 
                                                       "'Warranty'", "'Others'")) +
                         " as ContractType,ERP_FA_AMCS.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_AMCS.VRefNo as VendorInvoiceNo," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as InvoiceDate," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceStart," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)";
@@ -308,17 +308,17 @@ namespace FixedAssetsMgmtClasses
         {
             string SqlStmt;
             SqlStmt = "Select ERP_FA_AMCS.Code,ERP_FA_AMCS.FACODE,ERP_FA_FixedAssets.Description," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as CDate," +
                         Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.AMC), "'AMC'",
                                        Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.WARRANTY),
                                                       "'Warranty'", "'Others'")) +
                         " as ContractType,ERP_FA_AMCS.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_AMCS.VRefNo as VendorInvoiceNo," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as InvoiceDate," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceStart," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)" + " WHERE ERP_FA_AMCS.startdate >= "
@@ -331,17 +331,17 @@ namespace FixedAssetsMgmtClasses
         {
             string SqlStmt;
             SqlStmt = "Select ERP_FA_AMCS.Code,ERP_FA_AMCS.FACODE,ERP_FA_FixedAssets.Description," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as CDate," +
                         Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.AMC), "'AMC'",
                                        Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.WARRANTY),
                                                       "'Warranty'", "'Others'")) +
                         " as ContractType,ERP_FA_AMCS.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_AMCS.VRefNo as VendorInvoiceNo," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as InvoiceDate," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceStart," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)" + " WHERE ERP_FA_AMCS.vendor='"
@@ -354,17 +354,17 @@ namespace FixedAssetsMgmtClasses
         {
             string SqlStmt;
             SqlStmt = "Select ERP_FA_AMCS.Code,ERP_FA_AMCS.FACODE,ERP_FA_FixedAssets.Description," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.IDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as CDate," +
                         Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.AMC), "'AMC'",
                                        Common.iifcond("SerContractTyp=" + Common.MyCStr((int)SERVICECONTRACTTYPE.WARRANTY),
                                                       "'Warranty'", "'Others'")) +
                         " as ContractType,ERP_FA_AMCS.Vendor,ERP_Vendor.Name as VendorName,ERP_FA_AMCS.VRefNo as VendorInvoiceNo," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.VDate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as InvoiceDate," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.StartDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceStart," +
-                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.DateValue) +
+                        Common.GetDBDateStringInFormat("ERP_FA_AMCS.EndDate", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) +
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)" + " WHERE ERP_FA_AMCS.startdate >= "
