@@ -588,9 +588,9 @@ namespace TelreTor
 
                     if (hf.ValueType == PridalinValueType.Field)
                     {
-                        data = Common.MyCStr(objReport.dt.Rows[row][data]);
+                        data = Common.MyCStr(objReport.tb.Rows[row][data]);
 
-                        Type columnType = objReport.dt.Columns[hf.Value].DataType;
+                        Type columnType = objReport.tb.Columns[hf.Value].DataType;
                         DataBaseType dbType = Common.ReturnDBType(columnType.ToString());
                     }
 

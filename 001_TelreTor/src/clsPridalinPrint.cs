@@ -121,7 +121,7 @@ namespace TelreTor
             prevGroup3=Common.MyCStr(prevGroup3);
             prevGroup4=Common.MyCStr(prevGroup4);
 
-            DataRow dr = objReport.dt.Rows[rowNum];
+            DataRow dr = objReport.tb.Rows[rowNum];
 
             if (Common.MyLen(objReport.GroupField1) > 0 && string.Compare(Common.MyCStr(dr[objReport.GroupField1]), prevGroup1)!=0)
             {

@@ -108,7 +108,17 @@ namespace TelreTor
         {
             this.graphics = e.Graphics;
             this.MarginBound = e.MarginBounds;
-            this.Print();
+            try
+            {
+                this.Print();
+            }
+            catch (Exception ex)
+            {
+                // Print throws "New Page" when the page is full: the rest goes on the next page.
+                if (ex.Message != "New Page")
+                    throw;
+                e.HasMorePages = true;
+            }
         }
 
         public void PrintFooter()
@@ -345,7 +355,7 @@ namespace TelreTor
             this.pageNo = this.pageNo + 1;
             string s1 = "Page : " + Common.MyCStr(this.pageNo);
             string s2 = "";
-            string s3 = "01/01/2007";
+            string s3 = Common.GetPrintDate(DateTime.Now);
 
             int a1 = Common.MyLen(s1 + ", " + s2);
             int a2 = 0;
@@ -468,7 +478,7 @@ namespace TelreTor
                                         if (hSet.HideZero && Common.MyCDbl(data) == 0.0)
                                             data = "";
                                         else
-                                            data = Common.myformat(data, hSet.ShowDrCr, true, 2);
+                                            data = Common.myformat(data, hSet.ShowDrCr, true, 10, 2);
                                     }
                                     alignRight = true;
                                 }
