@@ -27,6 +27,15 @@ namespace TestingFirst
             }
         }
         /// <summary>
+        ///Creates the tables the way the program does at start
+        ///</summary>
+        [ClassInitialize()]
+        public static void CreateTables(TestContext context)
+        {
+            FixedAssetsMgmtClasses.clsCommon.CreateAllTables(null);
+        }
+
+        /// <summary>
         ///A test for SaveData
         ///</summary>
         [TestMethod()]

@@ -175,7 +175,8 @@ namespace FixedAssetsMgmtClasses
                 recCode = Common.MyCStr(objTable.Rows[0][0]);
             }
             ColumnDataCollection cols = new ColumnDataCollection();
-            cols.Add("Code", Common.incval(recCode));
+            recCode = Common.incval(recCode);
+            cols.Add("Code", recCode);
             cols.Add("UID", UID);
             cols.Add("LoginTime", System.DateTime.Now);
             cols.Add("MachineId", ipAddr);

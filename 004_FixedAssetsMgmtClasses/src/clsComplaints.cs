@@ -150,8 +150,8 @@ namespace FixedAssetsMgmtClasses
                                left outer join ERP_FA_LocationMasterNew on ERP_FA_FixedAssets.currloccode = ERP_FA_LocationMasterNew.acode
                                left outer join ERP_Store_ItemMaster on icode = ERP_Store_ItemMaster.code
                                left outer join ERP_commoncontacts on vendor = ERP_commoncontacts.code
-                               where idate between " + Common.GetDateString(from) +
-                           @" and " + Common.GetDateString(to) + @" " + query;
+                               where idate between " + Common.GetDateString(Common.GetDateStartTime(from)) +
+                           @" and " + Common.GetDateString(Common.GetDateEndTime(to)) + @" " + query;
             return Common.GetTable(strSQL, clsTableName.Complaints, conn, trans);
         }
 

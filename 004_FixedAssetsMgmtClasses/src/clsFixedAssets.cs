@@ -211,7 +211,10 @@ namespace FixedAssetsMgmtClasses
         public static System.Data.DataTable getQueryforAsset(String query, DbConnection conn, DbTransaction trans)
         {
             string vSql;
-            if (Common.DBType == PridalinDBType.Sql)
+            // lastvendor: the vendor of the asset's latest contract (by StartDate). That takes
+            // T-SQL (convert 102, isnull, getdate), so SQL Server runs the second branch; other
+            // databases get the greatest vendor name instead.
+            if (Common.DBType != PridalinDBType.Sql)
             {
                 vSql = "select fa.Code,Description,ICode,ModelNo,SERIAL,Make,BatchNo,OurSNO, FACost,FALife,AfterLifeCost,CostingDate, ERP_FA_LocationMasterNew.locname as Location, (select max(ERP_commoncontacts.Name) from ERP_FA_AMCS left outer join ERP_commoncontacts on ERP_FA_AMCS.VENDOR=ERP_commoncontacts.code where ERP_FA_AMCS.facode=fa.code) as lastvendor  from ERP_FA_FixedAssets fa left outer join ERP_FA_LocationMasterNew  on fa.currloccode = ERP_FA_LocationMasterNew.acode " + query;
             }

@@ -71,7 +71,7 @@ namespace FixedAssetsMgmtClasses
             }
             TelreTor.ColumnDataCollection pData = new ColumnDataCollection();
 
-            pData.Add("locname", Common.MyLen(LOCNAME.Trim()) > 0 ? LOCNAME : null);
+            pData.Add("locname", Common.MyLen((LOCNAME ?? "").Trim()) > 0 ? LOCNAME : null);
             
 
             if (isNew)

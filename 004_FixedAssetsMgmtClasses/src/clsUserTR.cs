@@ -322,8 +322,8 @@ namespace FixedAssetsMgmtClasses
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)" + " WHERE ERP_FA_AMCS.startdate >= "
-                        + Common.GetDateString(dtfromdate)+ " AND ERP_FA_AMCS.enddate <= " 
-                        + Common.GetDateString(dtToDate) + " ";
+                        + Common.GetDateString(Common.GetDateStartTime(dtfromdate))+ " AND ERP_FA_AMCS.enddate <= " 
+                        + Common.GetDateString(Common.GetDateEndTime(dtToDate)) + " ";
             return Common.GetTable(SqlStmt, "ERP_FA_AMCS", conn, trans);
         }
 
@@ -368,8 +368,8 @@ namespace FixedAssetsMgmtClasses
                         " as ServiceEnd,ERP_FA_AMCS.Remarks from ((ERP_FA_AMCS left outer join " +
                         " ERP_FA_FixedAssets on ERP_FA_FixedAssets.Code=ERP_FA_AMCS.FACODE) left outer join " +
                         "ERP_Vendor on ERP_Vendor.Code=ERP_FA_AMCS.Vendor)" + " WHERE ERP_FA_AMCS.startdate >= "
-                        + Common.GetDateString(dtfromdate) + " AND ERP_FA_AMCS.enddate <= "
-                        + Common.GetDateString(dtToDate) + " AND ERP_FA_AMCS.vendor='" + (vendorname ?? "").Replace("'", "''") + "'";
+                        + Common.GetDateString(Common.GetDateStartTime(dtfromdate)) + " AND ERP_FA_AMCS.enddate <= "
+                        + Common.GetDateString(Common.GetDateEndTime(dtToDate)) + " AND ERP_FA_AMCS.vendor='" + (vendorname ?? "").Replace("'", "''") + "'";
             return Common.GetTable(SqlStmt, "ERP_FA_AMCS", conn, trans);
 
         }

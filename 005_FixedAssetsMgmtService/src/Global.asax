@@ -1,0 +1,1 @@
+<%@ Application Inherits="FixedAssetsMgmtService.Global" Language="C#" %>
