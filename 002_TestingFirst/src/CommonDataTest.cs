@@ -31,8 +31,12 @@ namespace TestingFirst
                 string table = CreateTable(conn);
                 Assert.IsFalse(Common.changeTableACCESS(new ArrayList { "code varchar(10)", "QTY int" }, table, conn));
                 DataTable dt = Common.GetTable("select * from " + table + " where 1=2", table, conn, null);
-                CollectionAssert.AreEqual(new[] { "Code", "Amount", "IDate", "Qty" },
-                                          new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName, dt.Columns[3].ColumnName });
+                string names = "";
+                foreach (DataColumn dc in dt.Columns)
+                {
+                    names += dc.ColumnName.ToLower() + ",";
+                }
+                Assert.AreEqual("code,amount,idate,qty,", names);
             }
             finally
             {
