@@ -3,6 +3,12 @@
 -- at start (clsCommon.CreateAllTables, clsCreateTables.createAllAP_BloodBankTables).
 -- Load it into the SQL Server (or its stand-in: stubs/SqlServer --script sql/schema.sql).
 
+-- Company details for report headers (001 clsTuning, clsHTML, clsWindowPrint)
+create table CompanyInfo (CompanyName varchar(100), Add1 varchar(100), Add2 varchar(100), Add3 varchar(100))
+GO
+insert into CompanyInfo (CompanyName, Add1, Add2, Add3) values ('City Hospital', '12 Park Street', 'Chennai', 'India')
+GO
+
 -- Fixed-assets service (005)
 -- Logins: PWD = SomeVBFunctions.vbcommon.GetEncryptedPassword(Code, password), the hex SHA-256 of
 -- "Code:password" (for user u, password p: printf '%s' 'u:p' | sha256sum). Seed: admin / admin.
