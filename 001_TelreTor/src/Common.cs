@@ -1158,7 +1158,7 @@ namespace TelreTor
                                     }
                                     else
                                     {
-                                        DateTime dt = (DateTime)colData.Value;
+                                        DateTime dt = MyCDate(colData.Value);
                                         dbval = "'" + GetPrintDate_forQuery(dt) + "'";
                                         if (dt.Year < 1900)
                                         {
@@ -1248,7 +1248,7 @@ namespace TelreTor
                                     }
                                     else
                                     {
-                                        DateTime dt = (DateTime)colData.Value;
+                                        DateTime dt = MyCDate(colData.Value);
                                         dbval = "'" + GetPrintDate_forQuery(dt) + "'";
                                         if (dt.Year < 1900)
                                         {

@@ -51,7 +51,7 @@ public class frmSearch : System.Web.UI.Page
     }
     protected void grvSearchResults_DataBound(object sender, EventArgs e)
     {
-        if (dt == null)
+        if (dt == null && Session["consSearch"] != null)
         {
             loadAdvancedSearch(Common.MyCStr(txtSearch.Text));
         }

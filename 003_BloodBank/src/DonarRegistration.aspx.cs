@@ -327,13 +327,13 @@ namespace BloodBank
 
             if (tbl != null)
             {
-                for (int i = 0; i < tbl.Rows.Count - 1; i++)
+                for (int i = 0; i < Common.MycInt(Session["rowcount"]); i++)
                 {
 
                     quesdata nq = new quesdata();
-                    CheckBox objyes = (CheckBox)tbl.Rows[i].FindControl("chkyes" + i);
-                    CheckBox objno = (CheckBox)tbl.Rows[i].FindControl("chkno" + i);
-                    HiddenField hid = (HiddenField)tbl.Rows[i].FindControl("Qcode" + i);
+                    CheckBox objyes = (CheckBox)tbl.Rows[i + 1].FindControl("chkyes" + i);
+                    CheckBox objno = (CheckBox)tbl.Rows[i + 1].FindControl("chkno" + i);
+                    HiddenField hid = (HiddenField)tbl.Rows[i + 1].FindControl("Qcode" + i);
 
                     nq.code= hid.Value.ToString();
 
@@ -482,7 +482,9 @@ namespace BloodBank
 
                 #region compstock
                 ht = new ColumnDataCollection();
-                ht.Add("code", dcode);
+                dtable = TableOperation.getTable("Ap_CompStock", "", "max(code) as code", "");
+                string stockcode = (dtable != null && dtable.Rows.Count > 0 && Common.MyLen(dtable.Rows[0]["code"]) > 0) ? Common.incval(Common.MyCStr(dtable.Rows[0]["code"])) : "CSE0000001";
+                ht.Add("code", stockcode);
                 ht.Add("unitno", unitno);
                 ht.Add("blgroup", Common.MyCStr(txtBLGroup.SelectedValue));
                 ht.Add("collectiondate", Common.MyCDate(txtdonDate.Text, "dd/MMM/yyyy"));
@@ -495,7 +497,6 @@ namespace BloodBank
                 #endregion
 
                 #region compstocktr
-                string stockcode = dcode;
                 ht = new ColumnDataCollection();
 
                 dtable = TableOperation.getTable("Ap_CompStockTR", "", "max(code) as code", "");

@@ -49,6 +49,7 @@ public class clsCreateTables
         terastypar1.Add("Name varchar(100) null");
         terastypar1.Add("IsDonate int null");
         Common.changeTableACCESS(terastypar1, "Ap_quesGroup", SQLconn);
+        SQLconn.Close();
     }
     private static void createAp_quesResponse()
     {
@@ -61,6 +62,7 @@ public class clsCreateTables
         terastypar1.Add("isAccepted int null");
         terastypar1.Add("Date datetime null");
         Common.changeTableACCESS(terastypar1, "Ap_quesResponse", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_BloodGroupMast()
     {
@@ -76,6 +78,7 @@ public class clsCreateTables
         terastypar1.Add("ModUser varchar(100) null");
         terastypar1.Add("ModDate datetime null");
         Common.changeTableACCESS(terastypar1, "AP_BloodGroupMast", SQLconn);
+        SQLconn.Close();
     }
 
     public static void createAp_DonarTypMast()
@@ -91,6 +94,7 @@ public class clsCreateTables
         terastypar1.Add("ModUser varchar(100) null");
         terastypar1.Add("ModDate datetime null");
         Common.changeTableACCESS(terastypar1, "AP_DonarTypMast", SQLconn);
+        SQLconn.Close();
     }
 
     public static void createAp_QuesMast()
@@ -110,6 +114,7 @@ public class clsCreateTables
 
 
         Common.changeTableACCESS(terastypar1, "AP_QuesMast", SQLconn);
+        SQLconn.Close();
     }
 
     public static void createAP_BloodCompMast()
@@ -127,6 +132,7 @@ public class clsCreateTables
         terastypar1.Add("ModUser varchar(100) null");
         terastypar1.Add("ModDate datetime null");
         Common.changeTableACCESS(terastypar1, "AP_BloodCompMast", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_BloodTestMast()
     {
@@ -142,6 +148,7 @@ public class clsCreateTables
         terasTypar1.Add("ModUser varchar(100) null");
         terasTypar1.Add("ModDate datetime null");
        Common.changeTableACCESS(terasTypar1, "AP_BloodTestMast", SQLconn);
+       SQLconn.Close();
 
     }
     public static void createAP_DonarInfo()
@@ -180,6 +187,7 @@ public class clsCreateTables
         terasTypar1.Add("PPhoneOff char(20) null");
         
         Common.changeTableACCESS(terasTypar1, "AP_DonarInfo", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_DonationDetails()
     {
@@ -207,6 +215,7 @@ public class clsCreateTables
         terasTypar1.Add("ModUser varchar(100) null");
         terasTypar1.Add("ModDate datetime null");
         Common.changeTableACCESS(terasTypar1, "Ap_DonationDetails", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_DonarScreening()
     {
@@ -220,6 +229,7 @@ public class clsCreateTables
         terasTypar1.Add("DoneBy varchar(100) null");
         terasTypar1.Add("Date datetime null");
         Common.changeTableACCESS(terasTypar1, "Ap_DonarScreening", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_CompStock()
     {
@@ -237,6 +247,7 @@ public class clsCreateTables
         terasTypar1.Add("CompDate datetime null");
         terasTypar1.Add("TC char(2) null");
         Common.changeTableACCESS(terasTypar1, "Ap_CompStock", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_CompStockTR()
     {
@@ -252,6 +263,7 @@ public class clsCreateTables
         terasTypar1.Add("Qty float null");
         terasTypar1.Add("RI integer null");
         Common.changeTableACCESS(terasTypar1, "Ap_CompStockTR", SQLconn);
+        SQLconn.Close();
     }
     public static void createTableinAP()
     {
@@ -260,6 +272,7 @@ public class clsCreateTables
         terasTypar1 = new ArrayList();
         terasTypar1.Add("BLGROUP varchar(100) null");
         Common.changeTableACCESS(terasTypar1, "PATIENT", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_BloodRequest()
     {
@@ -279,6 +292,7 @@ public class clsCreateTables
         terasTypar1.Add("ChangeBy varchar(100) null");
         terasTypar1.Add("ChangeDate datetime null");
         Common.changeTableACCESS(terasTypar1, "Ap_BloodRequest", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_CrossMatch()
     {
@@ -300,6 +314,7 @@ public class clsCreateTables
         terasTypar1.Add("ChangeBy varchar(100) null");
         terasTypar1.Add("ChangeDate datetime null");
         Common.changeTableACCESS(terasTypar1, "AP_CrossMatch", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_CrossMatchTr()
     {
@@ -313,6 +328,7 @@ public class clsCreateTables
         terasTypar1.Add("Compatible int null");
         terasTypar1.Add("TestDetails varchar(100) null");
         Common.changeTableACCESS(terasTypar1, "AP_CrossMatchTr", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_CrossMatchTest()
     {
@@ -328,6 +344,7 @@ public class clsCreateTables
         terasTypar1.Add("ChangeBy varchar(100) null");
         terasTypar1.Add("ChangeDate datetime null");
         Common.changeTableACCESS(terasTypar1, "AP_CrossMatchTest", SQLconn);
+        SQLconn.Close();
     }
     public static void createAP_IssueBlood()
     {
@@ -342,6 +359,7 @@ public class clsCreateTables
         terasTypar1.Add("issueUnit int null");
         terasTypar1.Add("IssueQty float null");
         Common.changeTableACCESS(terasTypar1, "AP_IssueBlood", SQLconn);
+        SQLconn.Close();
     }
     public static void createDefaultBloodComp()
     {

@@ -42,7 +42,7 @@ namespace BloodBank
                         "left outer join AP_BloodCompMast on AP_BloodCompMast.code=Ap_BloodRequest.requirecomponent left outer join patient on patient.code=bills.pcode " +
                         "left outer join AP_BloodGroupMast on AP_BloodGroupMast.code=patient.BLgroup left outer join AP_CrossMatch on AP_CrossMatch.reqno=Ap_BloodRequest.code " +
                         "left outer join AP_DonationDetails on AP_DonationDetails.unitNO=AP_CrossMatch.unitNO " +
-                        "where Ap_BloodRequest.code =AP_CrossMatch.reqno and AP_CrossMatch.isaccept =1 ";
+                        "where Ap_BloodRequest.code =AP_CrossMatch.reqno and AP_CrossMatch.isaccept =1 and Ap_BloodRequest.code not in (select AP_IssueBlood.RequestNo from AP_IssueBlood) ";
             if (code.Trim().Length>0)
             {
                 str += " and Ap_BloodRequest.code='" + escapeSql(code) + "'";
@@ -68,6 +68,7 @@ namespace BloodBank
                 {
                     query = query + " where ap_donationDetails.donarcode in " + TelreTor.Common.GetmultiCollString(DonarCode);
                 }
+                else query = query + " where 1=2";
                 return query;
             }
             catch{
@@ -127,7 +128,7 @@ namespace BloodBank
                 string str = "select ap_compstocktr.compcode,recqty=case when(ri=1) then sum(ap_compstocktr.qty) " +
                                 "end,issueqty=case when(ri=-1) then sum(ap_compstocktr.qty) end,'' as balance,ap_compstocktr.idate " +
                                 "from ap_compstocktr left outer join ap_compstock on ap_compstock.code=ap_compstocktr.stockcode where " +
-                                "ap_compstock.blgroup='" + escapeSql(blgroup) + "' and ap_compstocktr.compcode='" + escapeSql(compcode) + "'  and ap_compstocktr.idate<='" + escapeSql(todate) + "' group by ap_compstocktr.compcode,ap_compstocktr.idate ,ap_compstocktr.ri";
+                                "ap_compstock.blgroup='" + escapeSql(blgroup) + "' and ap_compstocktr.compcode='" + escapeSql(compcode) + "'  and ap_compstocktr.idate>='" + escapeSql(fromdate) + "' and ap_compstocktr.idate<='" + escapeSql(todate) + "' group by ap_compstocktr.compcode,ap_compstocktr.idate ,ap_compstocktr.ri";
 
                 return str.ToUpper();
             }

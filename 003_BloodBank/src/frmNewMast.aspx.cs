@@ -71,9 +71,9 @@ namespace BloodBank
 
                     col.Add("Code", code);
                     if (Common.MyCStr(txtUser.Text).Length > 0)
-                        col.Add("CreateUser", Common.MyCStr(txtUser.Text));
+                        col.Add("CreateBy", Common.MyCStr(txtUser.Text));
                     else
-                        col.Add("CreateUser", Common.MyCStr(Session["user"]));
+                        col.Add("CreateBy", Common.MyCStr(Session["user"]));
 
                     col.Add("CreateDate", Common.MyCDate(DateTime.Now.ToString("dd/MMM/yyyy"), "dd/MMM/yyyy"));
 

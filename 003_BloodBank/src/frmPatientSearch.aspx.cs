@@ -53,7 +53,7 @@ namespace BloodBank
 
         protected void grvSearchResults_DataBound(object sender, EventArgs e)
         {
-            if (dt == null)
+            if (dt == null && Session["SearchPatient"] != null)
             {
                 loadAdvancedSearch(Common.MyCStr(txtSearch.Text));
             }

@@ -142,7 +142,7 @@ namespace BloodBank
 	                                if (j == 0)
 	                                {
 	                                    col.Add("quescode", Common.MyCStr(((Label)c).Text));
-										j = j+ 3;
+										j = j+ 2;
 	                                }                                
 	                            }
 	                            else if (c.GetType() == typeof(DropDownList))

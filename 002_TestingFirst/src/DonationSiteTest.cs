@@ -1,0 +1,157 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.Text.RegularExpressions;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+
+namespace TestingFirst
+{
+    /// <summary>
+    /// The blood-bank site's donors and donations (003), over HTTP on 127.0.0.1:BLOODBANK_PORT (default 8082):
+    /// registration, the questionnaire, the donation list, the donor report and the search pop-ups.
+    /// </summary>
+    [TestClass()]
+    public class DonationSiteTest
+    {
+        static WebFormClient LogIn()
+        {
+            return WebFormClient.BloodBankLogIn("admin", "admin");
+        }
+
+        /// <summary>Registers a new donor with a donation of 350; returns the donor code.</summary>
+        static string Register(WebFormClient web, string name)
+        {
+            web.Get("DonarRegistration.aspx");
+            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350");
+            Assert.AreEqual("/frmQuestionnaire.aspx", web.Url.AbsolutePath, web.Html);
+            return Regex.Match(web.Url.Query, "donarcode=(\\w+)").Groups[1].Value;
+        }
+
+        /// <summary>The donation numbers frmNewDonation lists today for the donor.</summary>
+        static MatchCollection TodaysDonations(WebFormClient web, string donor)
+        {
+            web.Get("frmNewDonation.aspx");
+            return Regex.Matches(web.Html, "ShowDetail\\((?:'|&#39;)(\\w+)(?:'|&#39;)\\)(?:(?!ShowDetail).)*?>" + donor + "<", RegexOptions.Singleline);
+        }
+
+        /// <summary>Runs SQL with values @p0, @p1, ... on the site's database; returns the first value.</summary>
+        static object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Conn"].ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [TestMethod()]
+        public void Registration_NewDonor_ShownInDonationListAndOpensReadOnly()
+        {
+            WebFormClient web = LogIn();
+            string name = WebFormClient.Unique("DN");
+            string donor = Register(web, name);
+            MatchCollection donations = TodaysDonations(web, donor);
+            Assert.AreEqual(1, donations.Count);
+            StringAssert.Contains(web.Html, ">" + name + "<");
+            // The donation's link opens it read-only; its script fills the form from this lookup.
+            string donation = donations[0].Groups[1].Value;
+            web.Get("DonarRegistration.aspx?code=" + donation);
+            StringAssert.Contains(web.Html, "GetCode();");
+            web.Get("getDataByAjax.aspx?type=getDonarDonationinfo&code=" + donation);
+            StringAssert.Matches(web.Html, new Regex("<name>" + name + "</name>", RegexOptions.IgnoreCase));
+        }
+
+        [TestMethod()]
+        public void Registration_FurtherDonationOfExistingDonor_ListedTwice()
+        {
+            WebFormClient web = LogIn();
+            string donor = Register(web, WebFormClient.Unique("DN"));
+            web.Get("DonarRegistration.aspx");
+            web.Submit("btnSave", "CheckNew", "false", "txtDonar", donor, "txtDonarName", "again", "txtRecvQty", "300");
+            Assert.AreEqual("/frmQuestionnaire.aspx", web.Url.AbsolutePath, web.Html);
+            Assert.AreEqual(2, TodaysDonations(web, donor).Count);
+        }
+
+        [TestMethod()]
+        public void Registration_NextDonationCodeTakenInStock_StillSaves()
+        {
+            // The other stock writers (frmCompStock, opening balance) number Ap_CompStock max+1 over all its codes.
+            WebFormClient web = LogIn();
+            Register(web, WebFormClient.Unique("DN"));
+            string next = TelreTor.Common.incval(Convert.ToString(Sql("select max(code) from Ap_DonationDetails")));
+            Sql("insert into Ap_CompStock (code, unitno, tc) values (@p0, @p1, 'OP')", next, WebFormClient.Unique("U"));
+            Register(web, WebFormClient.Unique("DN"));
+        }
+
+        [TestMethod()]
+        public void Questionnaire_Save_StoresEachAnswer()
+        {
+            WebFormClient web = LogIn();
+            string group = WebFormClient.Unique("G"), question = WebFormClient.Unique("Q");
+            web.Get("GroupMaster.aspx");
+            web.Submit("btngrpAdd", "txtgrpcode", group, "txtgrpname", group, "chkdonate", "on");
+            web.Get("frmQuesMast.aspx");
+            web.Submit("btnSave", "ddlGroup", Regex.Match(web.Html, "<option value=\"([^\"]*)\">" + group + "</option>").Groups[1].Value, "txtName", question);
+            string donor = Register(web, WebFormClient.Unique("DN"));
+            Match row = Regex.Match(web.Html, "id=\"[^\"]*lblcode(\\d+)\">(\\w+)</span>(?:(?!lblcode).)*?" + question, RegexOptions.Singleline);
+            web.Submit("btnSave", "drpResponse" + row.Groups[1].Value, "No");
+            Assert.AreEqual("/frmNewDonation.aspx", web.Url.AbsolutePath, web.Html);
+            Assert.AreEqual("0", Convert.ToString(Sql("select response from Ap_quesResponse where donarcode = @p0 and quescode = @p1", donor, row.Groups[2].Value)));
+        }
+
+        [TestMethod()]
+        public void DonorReport_Today_ShowsDonor()
+        {
+            WebFormClient web = LogIn();
+            string name = WebFormClient.Unique("DN");
+            string donor = Register(web, name);
+            web.Get("DonarMaster.aspx");
+            web.Submit("btnShow");
+            StringAssert.Contains(web.Html, "<td>" + donor + "</td><td>" + name + "</td>");
+        }
+
+        [TestMethod()]
+        public void DonorAndUnitSearch_FindTheDonorAndTheUnit()
+        {
+            WebFormClient web = LogIn();
+            string name = WebFormClient.Unique("DN");
+            string donor = Register(web, name);
+            web.Get("frmDonarSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", name);
+            StringAssert.Contains(web.Html, "<td>" + donor + "</td><td>" + name + "</td>");
+            web.Get("frmDonationSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", name);
+            StringAssert.Matches(web.Html, new Regex("<td>UNT\\w+</td><td>[^<]*</td><td>Whole Blood</td><td>350</td><td>" + name + "</td>"));
+        }
+
+        [TestMethod()]
+        public void UnitSearch_NoDonorFound_ListsNoUnit()
+        {
+            WebFormClient web = LogIn();
+            Register(web, WebFormClient.Unique("DN"));
+            web.Get("frmDonationSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", WebFormClient.Unique("nobody"));
+            StringAssert.Contains(web.Html, "Search Result for nobody");
+            Assert.IsFalse(web.Html.Contains("<td>UNT"));
+        }
+
+        [TestMethod()]
+        public void PatientAndConsultantSearch_FindWhatTheyAreGiven()
+        {
+            WebFormClient web = LogIn();
+            string patient = WebFormClient.Unique("P"), consultant = WebFormClient.Unique("C");
+            Sql("insert into patient (code, name) values (@p0, @p0)", patient);
+            Sql("insert into bills (patno, pcode, typ) values (@p0, @p0, 'I')", patient);
+            Sql("insert into consmast (code, name) values (@p0, @p0)", consultant);
+            web.Get("frmPatientSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", patient);
+            StringAssert.Contains(web.Html, "<td>" + patient + "</td><td>" + patient + "</td>");
+            web.Get("BloodbankSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", consultant);
+            StringAssert.Contains(web.Html, "<td>" + consultant + "</td><td>" + consultant + "</td>");
+        }
+    }
+}

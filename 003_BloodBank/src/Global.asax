@@ -1,0 +1,1 @@
+<%@ Application Inherits="BloodBank.Global" Language="C#" %>
