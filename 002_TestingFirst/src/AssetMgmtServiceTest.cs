@@ -119,15 +119,8 @@ namespace TestingFirst
 
             // A second user, added the way the README says (no web method writes ERP_UserRole).
             string user = "u" + Run;
-            using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection("Data Source=127.0.0.1," +
-                (Environment.GetEnvironmentVariable("SQLSERVER_PORT") ?? "1433") + ";Initial Catalog=ERP;User ID=sa;Password=sa"))
-            {
-                conn.Open();
-                System.Data.SqlClient.SqlCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "insert into ERP_UserRole (Code, PWD) values ('" + user + "', '" +
-                                  SomeVBFunctions.vbcommon.GetEncryptedPassword(user, "pw") + "')";
-                cmd.ExecuteNonQuery();
-            }
+            WebFormClient.Sql("insert into ERP_UserRole (Code, PWD) values (@p0, @p1)", user,
+                              SomeVBFunctions.vbcommon.GetEncryptedPassword(user, "pw"));
             string s3 = Text(Call("VerifyLogin", P("UID", user), P("pwd", "pw"), P("reqFromSessionID", "")));
             Assert.AreNotEqual("", s3);
             Assert.AreEqual(s3, Text(Call("VerifyLogin", P("UID", user), P("pwd", "pw"), P("reqFromSessionID", s3))));

@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
@@ -122,13 +120,7 @@ namespace TestingFirst
         public void Membership_LogInAndChangePassword_AgainstUserRole()
         {
             string user = WebFormClient.Unique("U");
-            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Conn"].ConnectionString))
-            using (SqlCommand cmd = new SqlCommand("insert into USERROLE (Username, Lpass) values (@user, 'old')", conn))
-            {
-                cmd.Parameters.AddWithValue("@user", user);
-                conn.Open();
-                cmd.ExecuteNonQuery();
-            }
+            WebFormClient.Sql("insert into USERROLE (Username, Lpass) values (@p0, 'old')", user);
             WebFormClient web = new WebFormClient(WebFormClient.BloodBankSite);
             web.Get("Login.aspx");
             web.Submit("LoginButton", "UserName", user, "Password", "old");

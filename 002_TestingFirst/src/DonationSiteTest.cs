@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
@@ -35,18 +33,6 @@ namespace TestingFirst
         }
 
         /// <summary>Runs SQL with values @p0, @p1, ... on the site's database; returns the first value.</summary>
-        static object Sql(string sql, params object[] values)
-        {
-            using (SqlConnection conn = new SqlConnection(ConfigurationManager.ConnectionStrings["Conn"].ConnectionString))
-            using (SqlCommand cmd = new SqlCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
-        }
-
         [TestMethod()]
         public void Registration_NewDonor_ShownInDonationListAndOpensReadOnly()
         {
@@ -81,8 +67,8 @@ namespace TestingFirst
             // The other stock writers (frmCompStock, opening balance) number Ap_CompStock max+1 over all its codes.
             WebFormClient web = LogIn();
             Register(web, WebFormClient.Unique("DN"));
-            string next = TelreTor.Common.incval(Convert.ToString(Sql("select max(code) from Ap_DonationDetails")));
-            Sql("insert into Ap_CompStock (code, unitno, tc) values (@p0, @p1, 'OP')", next, WebFormClient.Unique("U"));
+            string next = TelreTor.Common.incval(Convert.ToString(WebFormClient.Sql("select max(code) from Ap_DonationDetails")));
+            WebFormClient.Sql("insert into Ap_CompStock (code, unitno, tc) values (@p0, @p1, 'OP')", next, WebFormClient.Unique("U"));
             Register(web, WebFormClient.Unique("DN"));
         }
 
@@ -99,7 +85,7 @@ namespace TestingFirst
             Match row = Regex.Match(web.Html, "id=\"[^\"]*lblcode(\\d+)\">(\\w+)</span>(?:(?!lblcode).)*?" + question, RegexOptions.Singleline);
             web.Submit("btnSave", "drpResponse" + row.Groups[1].Value, "No");
             Assert.AreEqual("/frmNewDonation.aspx", web.Url.AbsolutePath, web.Html);
-            Assert.AreEqual("0", Convert.ToString(Sql("select response from Ap_quesResponse where donarcode = @p0 and quescode = @p1", donor, row.Groups[2].Value)));
+            Assert.AreEqual("0", Convert.ToString(WebFormClient.Sql("select response from Ap_quesResponse where donarcode = @p0 and quescode = @p1", donor, row.Groups[2].Value)));
         }
 
         [TestMethod()]
@@ -143,9 +129,9 @@ namespace TestingFirst
         {
             WebFormClient web = LogIn();
             string patient = WebFormClient.Unique("P"), consultant = WebFormClient.Unique("C");
-            Sql("insert into patient (code, name) values (@p0, @p0)", patient);
-            Sql("insert into bills (patno, pcode, typ) values (@p0, @p0, 'I')", patient);
-            Sql("insert into consmast (code, name) values (@p0, @p0)", consultant);
+            WebFormClient.Sql("insert into patient (code, name) values (@p0, @p0)", patient);
+            WebFormClient.Sql("insert into bills (patno, pcode, typ) values (@p0, @p0, 'I')", patient);
+            WebFormClient.Sql("insert into consmast (code, name) values (@p0, @p0)", consultant);
             web.Get("frmPatientSearch.aspx");
             web.Submit("btnSearch", "txtSearch", patient);
             StringAssert.Contains(web.Html, "<td>" + patient + "</td><td>" + patient + "</td>");

@@ -33,6 +33,21 @@ namespace TestingFirst
             return prefix + (DateTime.Now.Ticks / 1000 % 100000000);
         }
 
+        /// <summary>
+        /// Runs one statement (values as @p0, @p1, ...) on the configured "Conn" database, for the
+        /// data that no page or web method writes; returns the first value.
+        /// </summary>
+        public static object Sql(string sql, params object[] values)
+        {
+            using (System.Data.SqlClient.SqlConnection conn = (System.Data.SqlClient.SqlConnection)TelreTor.Common.GetConnection("Conn"))
+            using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                return cmd.ExecuteScalar();
+            }
+        }
+
         /// <summary>A client of the blood-bank site logged in through SimpleLogin.htm.</summary>
         public static WebFormClient BloodBankLogIn(string user, string pass)
         {

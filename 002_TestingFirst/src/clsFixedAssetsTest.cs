@@ -27,9 +27,10 @@ namespace TestingFirst
             }
         }
         /// <summary>
-        ///Creates the tables the way the program does at start
+        ///Creates the tables the way the program does at start (before any test, so that the
+        ///connection is opened from the test configuration)
         ///</summary>
-        [ClassInitialize()]
+        [AssemblyInitialize()]
         public static void CreateTables(TestContext context)
         {
             FixedAssetsMgmtClasses.clsCommon.CreateAllTables(null);

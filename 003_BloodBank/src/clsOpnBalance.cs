@@ -121,7 +121,7 @@ namespace BloodBank
                 return false;
             }
             finally{
-            
+                if (con != null) con.Close();
             }
 
         }

@@ -22,6 +22,7 @@ public class frmBloodCompStock : System.Web.UI.Page
         if (!IsPostBack)
         {
             txtdate.Text = TelreTor.Common.MyCDate(DateTime.Now, "dd/MMM/yyyy").ToString("dd/MMM/yyyy"); ;
+            Session["StockResult"] = null;
         }
         loadData(TelreTor.Common.MyCStr(txtdate.Text));
     }
@@ -46,7 +47,7 @@ public class frmBloodCompStock : System.Web.UI.Page
     }
     protected void gvCompStock_DataBound1(object sender, EventArgs e)
     {
-        if (dt == null)
+        if (dt == null && Session["StockResult"] != null)
         {
             loadData(TelreTor.Common.MyCStr(txtdate.Text));
         }

@@ -20,7 +20,7 @@ namespace BloodBank
             {
                 txtRequestDate.Text = Common.MyCDate(DateTime.Now, "dd/MMM/yyyy").ToString("dd/MMM/yyyy");
                 LoadComp();
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "", "JavaScript:getDefaultQty('" + drpReqComp.SelectedIndex + "')", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "", "JavaScript:getDefaultQty('" + drpReqComp.SelectedValue + "');", true);
             }
             txtNoOfUnit.Attributes.Add("onblur", "CalculateQty()");
 

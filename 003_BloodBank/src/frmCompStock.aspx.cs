@@ -32,7 +32,7 @@ namespace BloodBank
             }
             txtCompDate.Text = Common.MyCDate(DateTime.Now, "dd/MMM/yyyy").ToString("dd/MMM/yyyy");
             ClientScriptManager cs = this.Page.ClientScript;
-            string cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            string cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             String test = "function CallServer(arg, context) {" + cbReference + "; }";
             cs.RegisterClientScriptBlock(this.GetType(), "CallServer", test, true);
         }

@@ -29,6 +29,7 @@ namespace BloodBank
                     txtPatName.Text = TelreTor.Common.MyCStr(dtReq.Rows[0]["patName"]);
                     txtUnits.Text = TelreTor.Common.MyCStr(dtReq.Rows[0]["qtyinunit"]);
                     txtReqQty.Text = TelreTor.Common.MyCStr(dtReq.Rows[0]["reqqty"]);
+                    compcode.Value = TelreTor.Common.MyCStr(dtReq.Rows[0]["CompCode"]);
                }
 
               }

@@ -95,10 +95,11 @@ namespace BloodBank
                 Common.UpdateTable("AP_IssueBlood", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
 
                 mtable = TableOperation.getTable("Ap_CompStock", "", "max(code) as code", "");
+                string stockcode = Common.incval(Common.MyCStr(mtable.Rows[0]["code"]));
                 data = new ColumnDataCollection();
-                data.Add("Code", code);
+                data.Add("Code", stockcode);
                 data.Add("unitNo", Common.MyCStr(txtUnitNo.Text));
-                data.Add("blgroup", Common.MyCStr(txtBLGroup.Text));
+                data.Add("blgroup", TableOperation.getMasterValue("AP_CrossMatch", "code", crossmatch.Value, "BLGroup"));
                 data.Add("qty", Common.MyCStr(txtIssueQty.Text));
                 data.Add("compdate", Common.MyCDate(DateTime.Now));
                 data.Add("TC", "CI");
@@ -118,7 +119,7 @@ namespace BloodBank
                 ix = Common.incval(ix);
 
                 data.Add("code", ix);
-                data.Add("stockcode", code);
+                data.Add("stockcode", stockcode);
                 data.Add("compcode", Common.MyCStr(compCode.Value));
                 data.Add("compname", Common.MyCStr(txtReqComp.Text));
                 data.Add("idate", Common.MyCDate(txtIssueDate.Text, "dd/MMM/yyyy"));

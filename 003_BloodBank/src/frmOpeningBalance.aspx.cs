@@ -22,7 +22,7 @@ namespace BloodBank
 
             ClientScriptManager cs = Page.ClientScript;
 
-            String cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "");
+            String cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
             String callbackScript = "function CallServer(arg, context)" +
                  " {" + cbReference + "; }";
             cs.RegisterClientScriptBlock(this.GetType(), "CallServer",

@@ -68,7 +68,7 @@ namespace BloodBank
         }
         protected void grvSearchResults_DataBound(object sender, EventArgs e)
         {
-            if (dt == null)
+            if (dt == null && Session["SearchResult"] != null)
             {
                 this.loadAdvancedSearch(Common.MyCStr(txtSearch.Text));
             }
@@ -76,7 +76,7 @@ namespace BloodBank
         protected void gridview1_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             gridview1.PageIndex = e.NewPageIndex;
-            this.dt = (DataTable)Session["consSearch"];
+            this.dt = (DataTable)Session["SearchResult"];
             gridview1.DataSource = dt;
             gridview1.DataBind();
         }
