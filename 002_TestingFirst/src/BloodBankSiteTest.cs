@@ -11,11 +11,6 @@ namespace TestingFirst
     [TestClass()]
     public class BloodBankSiteTest
     {
-        static WebFormClient LogIn(string user, string pass)
-        {
-            return WebFormClient.BloodBankLogIn(user, pass);
-        }
-
         /// <summary>Adds a record on a master page (name in nameId, more ID, value pairs), then edits
         /// it by its code to name + "E"; returns the code. web ends on the page as it lists after the edit.</summary>
         static string AddThenEdit(WebFormClient web, string page, string nameId, string name, params string[] more)
@@ -41,13 +36,13 @@ namespace TestingFirst
         [TestMethod()]
         public void LogIn_ThroughSimpleLogin_LandsOnBloodGroupMaster()
         {
-            Assert.AreEqual("/BloodGroupMaster.aspx", LogIn("admin", "admin").Url.AbsolutePath);
+            Assert.AreEqual("/BloodGroupMaster.aspx", WebFormClient.BloodBankLogIn("admin", "admin").Url.AbsolutePath);
         }
 
         [TestMethod()]
         public void LogIn_WrongPassword_SaysNotMatched()
         {
-            WebFormClient web = LogIn("admin", "wrong");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "wrong");
             Assert.AreEqual("/Verify.aspx", web.Url.AbsolutePath);
             StringAssert.Contains(web.Html, "User Name or Password not Matched");
         }
@@ -55,7 +50,7 @@ namespace TestingFirst
         [TestMethod()]
         public void BloodGroup_AddThenEdit_ShownInList()
         {
-            WebFormClient web = LogIn("admin", "admin");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("BG");
             string code = AddThenEdit(web, "BloodGroupMaster.aspx", "txtName", name, "txtRhTyp", "-ve", "txtencodedate", DateTime.Today.ToString("dd/MMM/yyyy"));
             StringAssert.Contains(web.Html, "<td>" + name + "E</td><td>-ve</td>");
@@ -67,7 +62,7 @@ namespace TestingFirst
         [TestMethod()]
         public void DonorType_AddThenEdit_ShownInList()
         {
-            WebFormClient web = LogIn("admin", "admin");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("DT");
             AddThenEdit(web, "frmDonarTypeMaster.aspx", "txtName", name);
             StringAssert.Contains(web.Html, "<td>" + name + "E</td>");
@@ -77,7 +72,7 @@ namespace TestingFirst
         [TestMethod()]
         public void QuestionGroupAndQuestion_AddThenEdit_ShownInList()
         {
-            WebFormClient web = LogIn("admin", "admin");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string group = WebFormClient.Unique("G"), question = WebFormClient.Unique("Q");
             web.Get("GroupMaster.aspx");
             web.Submit("btngrpAdd", "txtgrpcode", group, "txtgrpname", group + " name", "chkdonate", "on");
@@ -92,7 +87,7 @@ namespace TestingFirst
         [TestMethod()]
         public void Component_AddThenEdit_ShownInList()
         {
-            WebFormClient web = LogIn("admin", "admin");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("C");
             AddThenEdit(web, "frmComponentMaster.aspx", "txtdesc", name, "txtExdays", "35", "txtdefault", "350");
             StringAssert.Contains(web.Html, ">" + name + "E</span>");
@@ -101,7 +96,7 @@ namespace TestingFirst
         [TestMethod()]
         public void BloodTest_AddThenEdit_ShownInListOnRefresh()
         {
-            WebFormClient web = LogIn("admin", "admin");
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("T");
             web.Get("frmNewMast.aspx");
             web.Submit("btnOk", "txtTestName", name, "txtAccValue", "12", "txtRegValue", "8");
@@ -127,7 +122,7 @@ namespace TestingFirst
             StringAssert.Contains(web.Html, "Welcome <span>" + user + "</span>");
             web.Get("ChangePassword.aspx");
             web.Submit("ChangePasswordPushButton", "UserName", user, "CurrentPassword", "old", "NewPassword", "new", "ConfirmNewPassword", "new");
-            Assert.AreEqual("/BloodGroupMaster.aspx", LogIn(user, "new").Url.AbsolutePath);
+            Assert.AreEqual("/BloodGroupMaster.aspx", WebFormClient.BloodBankLogIn(user, "new").Url.AbsolutePath);
         }
     }
 }
