@@ -56,7 +56,7 @@ create table bills (PATNO varchar(20) not null primary key, pcode varchar(20), T
 GO
 insert into patient (code, name, ADDR1, AGE, SEX) values ('P000001', 'Ravi Kumar', '12 Park Street', 45, 'M')
 GO
-insert into bills (PATNO, pcode, TYP, ROOMNO) values ('IP000001', 'P000001', 'IPD', '101')
+insert into bills (PATNO, pcode, TYP, ROOMNO) values ('IP000001', 'P000001', 'I', '101')
 GO
 create table ERP_type (ERPTYPE int)
 GO

@@ -708,7 +708,7 @@ namespace TelreTor
             String strFilePath = "";
             if (System.Web.HttpContext.Current != null)
             {
-                strFilePath = System.Web.HttpContext.Current.Server.MapPath(@"~\") + "test.txt";
+                strFilePath = System.Web.HttpContext.Current.Server.MapPath("~/test.txt");
             }
             else if (System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath != null)
             {
@@ -1417,7 +1417,7 @@ namespace TelreTor
             String strFilePath = "";
             if (System.Web.HttpContext.Current != null)
             {
-                strFilePath = System.Web.HttpContext.Current.Server.MapPath(@"~\") + "test.txt";
+                strFilePath = System.Web.HttpContext.Current.Server.MapPath("~/test.txt");
             }
             else if (System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath != null)
             {

@@ -296,7 +296,7 @@ namespace TestingFirst
             XmlElement patient = Call("GetPatient", P("code", "P000001"));
             Assert.AreEqual("Ravi Kumar", Field(patient, "Name"));
             Assert.AreEqual("45", Field(patient, "Age"));
-            Assert.AreEqual("IPD", Field(patient, "Type"));
+            Assert.AreEqual("I", Field(patient, "Type"));
             Assert.AreEqual("101", Field(patient, "RoomNo"));
             Assert.AreEqual("IP000001", Field(patient, "PatNo"));
             Assert.AreEqual(1, Rows(Call("GetPatientByCode", P("code", "P000001"))).Count);

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text.RegularExpressions;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
@@ -17,7 +18,7 @@ namespace TestingFirst
         {
             web.Get(page);
             web.Submit("btnSave", Concat(more, nameId, name));
-            StringAssert.Contains(web.Html, ">" + name + "<");
+            StringAssert.Contains(WebUtility.HtmlDecode(web.Html), ">" + name + "<");
             string code = web.Value("txtCode");
             web.Get(page);
             web.Submit("btnSave", Concat(more, nameId, name + "E", "txtCode", code));
@@ -36,7 +37,9 @@ namespace TestingFirst
         [TestMethod()]
         public void LogIn_ThroughSimpleLogin_LandsOnBloodGroupMaster()
         {
-            Assert.AreEqual("/BloodGroupMaster.aspx", WebFormClient.BloodBankLogIn("admin", "admin").Url.AbsolutePath);
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
+            Assert.AreEqual("/BloodGroupMaster.aspx", web.Url.AbsolutePath);
+            StringAssert.Contains(web.Html, "Welcome <span>ADMIN</span>");
         }
 
         [TestMethod()]
@@ -63,10 +66,13 @@ namespace TestingFirst
         public void DonorType_AddThenEdit_ShownInList()
         {
             WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
-            string name = WebFormClient.Unique("DT");
-            AddThenEdit(web, "frmDonarTypeMaster.aspx", "txtName", name);
-            StringAssert.Contains(web.Html, "<td>" + name + "E</td>");
-            Assert.IsFalse(web.Html.Contains("<td>" + name + "</td>"));
+            string name = WebFormClient.Unique("Bénévole");
+            string code = AddThenEdit(web, "frmDonarTypeMaster.aspx", "txtName", name);
+            StringAssert.Contains(WebUtility.HtmlDecode(web.Html), "<td>" + name + "E</td>");
+            Assert.IsFalse(WebUtility.HtmlDecode(web.Html).Contains("<td>" + name + "</td>"));
+            // The page's script fills the form from this lookup, read in the encoding its XML declares.
+            web.Get("getDataByAjax.aspx?type=getdonartypeinfo&code=" + code);
+            StringAssert.Contains(web.Html, "<NAME>" + name + "E</NAME>");
         }
 
         [TestMethod()]
@@ -119,6 +125,8 @@ namespace TestingFirst
             WebFormClient web = new WebFormClient(WebFormClient.BloodBankSite);
             web.Get("Login.aspx");
             web.Submit("LoginButton", "UserName", user, "Password", "old");
+            StringAssert.Contains(web.Html, "Welcome <span>" + user + "</span>");
+            web.Get("About.aspx");
             StringAssert.Contains(web.Html, "Welcome <span>" + user + "</span>");
             web.Get("ChangePassword.aspx");
             web.Submit("ChangePasswordPushButton", "UserName", user, "CurrentPassword", "old", "NewPassword", "new", "ConfirmNewPassword", "new");

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
@@ -148,6 +149,10 @@ namespace TestingFirst
             web.Get(WebUtility.HtmlDecode(Regex.Match(web.Html, "Bloodcompstockdetails.aspx\\?BLCODE=" + unit[1] + "&amp;COMPCODE=" + unit[2] + "[^']*").Value));
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>300</td><td>&nbsp;</td>");
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>&nbsp;</td><td>100</td>");
+            string tomorrow = DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy");
+            web.Submit("btnShow", "txtFromdate", tomorrow, "txtToDate", tomorrow);
+            Assert.AreEqual(tomorrow, web.Value("txtFromdate"));
+            Assert.IsFalse(web.Html.Contains("<td>" + unit[2] + "</td>"));
             web.Get("getDataByAjax.aspx?type=getPendingRequestforIssue&code=" + request);
             Assert.AreEqual("", Xml(web, "RequestNo"));
         }
@@ -188,6 +193,8 @@ namespace TestingFirst
             new WebFormClient(WebFormClient.BloodBankSite).Get("frmBloodRequest.aspx");
             web.Submit("lnkRefresh");
             StringAssert.Contains(web.Html, "from AP_BloodCompMast where notinuse<>1");
+            // the site's own log, in its web root
+            StringAssert.Contains(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../003_BloodBank/src/test.txt")), "from AP_BloodCompMast where notinuse<>1");
             web.Get("frmQueryAnalyzer.aspx");
             StringAssert.Contains(web.Html, ">OFF</span>");
         }

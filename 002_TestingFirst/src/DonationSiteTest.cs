@@ -128,13 +128,12 @@ namespace TestingFirst
         public void PatientAndConsultantSearch_FindWhatTheyAreGiven()
         {
             WebFormClient web = LogIn();
-            string patient = WebFormClient.Unique("P"), consultant = WebFormClient.Unique("C");
-            WebFormClient.Sql("insert into patient (code, name) values (@p0, @p0)", patient);
-            WebFormClient.Sql("insert into bills (patno, pcode, typ) values (@p0, @p0, 'I')", patient);
+            string consultant = WebFormClient.Unique("C");
             WebFormClient.Sql("insert into consmast (code, name) values (@p0, @p0)", consultant);
+            // the patient the schema seeds as admitted
             web.Get("frmPatientSearch.aspx");
-            web.Submit("btnSearch", "txtSearch", patient);
-            StringAssert.Contains(web.Html, "<td>" + patient + "</td><td>" + patient + "</td>");
+            web.Submit("btnSearch", "txtSearch", "Ravi Kumar");
+            StringAssert.Contains(web.Html, "<td>IP000001</td><td>Ravi Kumar</td>");
             web.Get("BloodbankSearch.aspx");
             web.Submit("btnSearch", "txtSearch", consultant);
             StringAssert.Contains(web.Html, "<td>" + consultant + "</td><td>" + consultant + "</td>");

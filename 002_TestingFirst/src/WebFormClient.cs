@@ -145,10 +145,14 @@ namespace TestingFirst
                 response = (HttpWebResponse)e.Response;
             }
             using (response)
-            using (var reader = new StreamReader(response.GetResponseStream()))
+            using (var bytes = new MemoryStream())
             {
+                response.GetResponseStream().CopyTo(bytes);
                 Url = response.ResponseUri;
-                return Html = reader.ReadToEnd();
+                // Read as a browser reads it: in the charset the response names, else the one its XML declares.
+                string head = response.ContentType + Encoding.ASCII.GetString(bytes.GetBuffer(), 0, (int)Math.Min(bytes.Length, 100));
+                Match charset = Regex.Match(head, "(charset=|encoding=['\"])([\\w-]+)");
+                return Html = (charset.Success ? Encoding.GetEncoding(charset.Groups[2].Value) : Encoding.UTF8).GetString(bytes.ToArray());
             }
         }
     }

@@ -27,6 +27,8 @@ public class frmStockDetailOfComp : System.Web.UI.Page
         txtBLGroup.Text = TableOperation.getMasterValue("AP_BloodGroupMast", "code", blgroup, "name");
         compcode =Common.MyCStr(Request.QueryString["COMPCODE"]);
         txtBLComp.Text = TableOperation.getMasterValue("AP_BloodCompMast", "code", compcode , "name");
+        if (IsPostBack)
+            return;
         DateTime emprefinstdt = TelreTor.Common.MyCDate(Request.QueryString["DATE"], "dd/MMM/yyyy");
         txtToDate.Text = emprefinstdt.ToString("dd/MMM/yyyy"); 
         int Fyear = 0;
@@ -47,6 +49,7 @@ public class frmStockDetailOfComp : System.Web.UI.Page
     }
     protected void btnShow_Click(object sender, ImageClickEventArgs e)
     {
+        loadData();
     }
     protected void loadData()
     {

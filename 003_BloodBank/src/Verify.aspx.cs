@@ -35,6 +35,7 @@ public class Verify : System.Web.UI.Page
                 if (Common.MyCStr(dt.Rows[0]["username"]).Trim().ToUpper() == id.Trim().ToUpper() && Common.MyCStr(dt.Rows[0]["lpass"]).Trim().ToUpper() == pw.Trim().ToUpper())
                 {
                     Session["user"] = Common.MyCStr(id.ToUpper());
+                    FormsAuthentication.SetAuthCookie(id.ToUpper(), false);
                     clsCreateTables.createAllAP_BloodBankTables();
                     Session["FirstLogin"] = "Yes";
                     Response.Redirect("BloodGroupMaster.aspx?welcome=" + id);

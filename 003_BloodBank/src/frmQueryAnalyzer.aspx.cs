@@ -53,7 +53,7 @@ namespace BloodBank
             try
             {
             lblquery.Text = "";
-            string path = HttpContext.Current.Server.MapPath(@"~\")+"test.txt";
+            string path = HttpContext.Current.Server.MapPath("~/test.txt");
             reader = new StreamReader(path);
             string line;
             while ((line = reader.ReadLine()) != null)
@@ -79,7 +79,7 @@ namespace BloodBank
             try
             {
                 
-                string path = HttpContext.Current.Server.MapPath(@"~\") + "test.txt";
+                string path = HttpContext.Current.Server.MapPath("~/test.txt");
                 writer = new StreamWriter(path, false);
 
                 writer.Write("");
