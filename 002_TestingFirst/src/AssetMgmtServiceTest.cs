@@ -260,7 +260,7 @@ namespace TestingFirst
             string asset = NewAsset("X-ray unit");
             string no = "C" + Run;
             string complaint = "<objComplaint>" + P("FACode", asset) + P("CDate", new DateTime(2024, 5, 10, 10, 30, 0)) + P("Vendor", "V001") +
-                P("ComplaintBy", "Nurse") + P("ReceiveBy", "Clerk") + P("ComplaintNo", no) + P("ExpectedResolutionDate", new DateTime(2024, 5, 20));
+                P("ComplaintBy", "Nurse") + P("ReceiveBy", "Clerk") + P("ComplaintNo", no) + P("ExpectedResolutionDate", new DateTime(2024, 5, 20, 16, 0, 0));
             Assert.AreEqual("true", Text(Call("SaveComplaint", complaint + P("Remarks", "no power") + "</objComplaint>", P("isNew", "true"))));
             Dictionary<string, string> row = Where(Call("GetComplaintsForAsset", P("AssetCode", asset)), "ComplaintNo", no).Single();
             Assert.AreEqual("Alpha Medical Services", row["VendorName"]);
@@ -282,11 +282,13 @@ namespace TestingFirst
             Assert.AreEqual(1, Where(Call("GetComplaintsWithDateAndSelectedVendor", may + P("vendorname", "V001")), "COMPLAINT NO", no).Count);
             Assert.AreEqual(0, Where(Call("GetComplaintsWithDateAndSelectedVendor", may + P("vendorname", "V002")), "COMPLAINT NO", no).Count);
 
-            // The register's period ends with its last day (the complaint came at 10:30 on it).
+            // The register's period ends with its last day (the complaint came at 10:30 on it, is expected resolved at 16:00 on the 20th).
             List<Dictionary<string, string>> register = Rows(Call("GetComplaintsRegister", P("query", "and facode='" + asset + "'"),
                 P("from", new DateTime(2024, 5, 10)), P("to", new DateTime(2024, 5, 10))));
             Assert.AreEqual("Pending", register.Single()["Status"]);
             Assert.AreEqual("Alpha Medical Services", register.Single()["VendorName"]);
+            Assert.AreEqual("Completed", Rows(Call("GetComplaintsRegister", P("query", "and facode='" + asset + "'"),
+                P("from", new DateTime(2024, 5, 10)), P("to", new DateTime(2024, 5, 20)))).Single()["Status"]);
         }
 
         [TestMethod]

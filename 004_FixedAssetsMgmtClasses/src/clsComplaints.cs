@@ -144,7 +144,7 @@ namespace FixedAssetsMgmtClasses
             string strSQL = @"select facode, icode ,ERP_Store_ItemMaster.name as ItemName, currloccode, locname, vendor,ERP_commoncontacts.name as VendorName,"
                           + Common.GetDBDateStringInFormat("idate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + " as idate, remarks,"
                           + Common.GetDBDateStringInFormat("expresolvedate ", Common.PRIDALINWebDateFormat.PRIDALINShowDateOnly) + " as completedate, "
-                          + " case when expresolvedate <= " + Common.GetDateString(to) + " then 'Completed'  else 'Pending' end Status"
+                          + " case when expresolvedate <= " + Common.GetDateString(Common.GetDateEndTime(to)) + " then 'Completed'  else 'Pending' end Status"
                           + @" from ERP_FA_Complaints left outer join ERP_FA_FixedAssets  
                                on ERP_FA_FixedAssets.code = ERP_FA_Complaints.facode
                                left outer join ERP_FA_LocationMasterNew on ERP_FA_FixedAssets.currloccode = ERP_FA_LocationMasterNew.acode
