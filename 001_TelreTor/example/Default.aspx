@@ -56,6 +56,7 @@
         new clsWindowPrint(Report(), document);
         document.Print();
         PreviewPageInfo[] images = preview.GetPreviewPageInfo();
+        pages.Text = "";
         for (int i = 1; i <= images.Length; i++)
         {
             images[i - 1].Image.Save(Server.MapPath("~/tmp/page" + i + ".png"), ImageFormat.Png);
@@ -88,7 +89,8 @@
         <asp:ListItem Value="Dept">Group by Dept</asp:ListItem>
         <asp:ListItem Value="Item">Group by Item</asp:ListItem>
     </p:PridalinWebComboBox>
-    <p:PridalinRadioButton ID="grandTotal" runat="server" Text="Grand total" Checked="true" />
+    <p:PridalinRadioButton ID="grandTotal" runat="server" GroupName="total" Text="Grand total" Checked="true" />
+    <p:PridalinRadioButton ID="noGrandTotal" runat="server" GroupName="total" Text="No grand total" />
     <p:PridalinButton ID="show" runat="server" Text="Show" />
     <p:PridalinButton ID="print" runat="server" Text="Print" OnClick="Print_Click" />
     <p:PridalinButton ID="excel" runat="server" Text="Excel" OnClick="Excel_Click" />

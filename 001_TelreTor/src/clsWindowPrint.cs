@@ -389,10 +389,10 @@ namespace TelreTor
             empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
             this.top = this.top + empty.Height + 3;
             data = s6;
-            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            Rectangle address2 = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
             data = s2;
             empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
-            this.top = this.top + empty.Height + 1;
+            this.top = this.top + address2.Height + 1;
             data = s7;
             empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
             data = s3;

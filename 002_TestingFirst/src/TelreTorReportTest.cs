@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Web;
@@ -87,9 +88,16 @@ namespace TestingFirst
             PrintDocument document = new PrintDocument();
             PreviewPrintController preview = new PreviewPrintController();
             document.PrintController = preview;
-            new clsWindowPrint(report, document);
+            clsWindowPrint print = new clsWindowPrint(report, document);
             document.Print();
             Assert.AreEqual(2, preview.GetPreviewPageInfo().Length);
+
+            // A page header holds the company name, its three address lines one under another, and the caption.
+            print.graphics = Graphics.FromImage(new Bitmap(100, 100));
+            print.top = 0;
+            print.PrintPageInfo();
+            Func<Font, float> line = font => print.graphics.MeasureString("India", font).Height;
+            Assert.IsTrue(print.top >= line(print.CompanyNameFont) + 3 * line(print.CompanyAddressFont) + line(new Font("Arial", 10.0f, FontStyle.Bold)), "header lines overprinted");
         }
 
         [TestMethod()]
