@@ -30,17 +30,20 @@ namespace TestingFirst
             return web.Value("txtCode");
         }
 
-        /// <summary>A new group and component (100 a unit) and a donation of 450 in the group, found among
-        /// the units not yet split; returns unit, group code, component code, the name of all three.</summary>
+        /// <summary>A new group, donor type and component (100 a unit) and a donation of 450 in the group, found among
+        /// the units not yet split; returns unit, group code, component code, the name of all four.</summary>
         static string[] Donate(WebFormClient web)
         {
             string name = WebFormClient.Unique("BS");
             string group = Group(web, name);
+            web.Get("frmDonarTypeMaster.aspx");
+            web.Submit("btnSave", "txtName", name);
+            string type = web.Value("txtCode");
             web.Get("frmComponentMaster.aspx");
             web.Submit("btnSave", "txtdesc", name, "txtExdays", "35", "txtdefault", "100");
             string comp = web.Value("txtCode");
             web.Get("DonarRegistration.aspx");
-            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "450", "txtBLGroup", group);
+            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "450", "txtBLGroup", group, "txtDonarTyp", type);
             web.Get("frmPendingBloodToComp.aspx");
             return new[] { Regex.Match(web.Html, "unitNo=(\\w+)&amp;blgroup=" + group).Groups[1].Value, group, comp, name };
         }

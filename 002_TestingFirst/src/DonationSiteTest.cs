@@ -16,11 +16,17 @@ namespace TestingFirst
             return WebFormClient.BloodBankLogIn("admin", "admin");
         }
 
-        /// <summary>Registers a new donor with a donation of 350; returns the donor code.</summary>
+        /// <summary>Registers a new donor, of a new donor type and blood group, with a donation of 350; returns the donor code.</summary>
         static string Register(WebFormClient web, string name)
         {
+            web.Get("frmDonarTypeMaster.aspx");
+            web.Submit("btnSave", "txtName", name);
+            string type = web.Value("txtCode");
+            web.Get("BloodGroupMaster.aspx");
+            web.Submit("btnSave", "txtName", name, "txtRhTyp", "+ve", "txtencodedate", DateTime.Today.ToString("dd/MMM/yyyy"));
+            string group = web.Value("txtCode");
             web.Get("DonarRegistration.aspx");
-            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350");
+            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350", "txtDonarTyp", type, "txtBLGroup", group);
             Assert.AreEqual("/frmQuestionnaire.aspx", web.Url.AbsolutePath, web.Html);
             return Regex.Match(web.Url.Query, "donarcode=(\\w+)").Groups[1].Value;
         }
@@ -32,7 +38,6 @@ namespace TestingFirst
             return Regex.Matches(web.Html, "ShowDetail\\((?:'|&#39;)(\\w+)(?:'|&#39;)\\)(?:(?!ShowDetail).)*?>" + donor + "<", RegexOptions.Singleline);
         }
 
-        /// <summary>Runs SQL with values @p0, @p1, ... on the site's database; returns the first value.</summary>
         [TestMethod()]
         public void Registration_NewDonor_ShownInDonationListAndOpensReadOnly()
         {
@@ -68,7 +73,7 @@ namespace TestingFirst
             WebFormClient web = LogIn();
             Register(web, WebFormClient.Unique("DN"));
             string next = TelreTor.Common.incval(Convert.ToString(WebFormClient.Sql("select max(code) from Ap_DonationDetails")));
-            WebFormClient.Sql("insert into Ap_CompStock (code, unitno, tc) values (@p0, @p1, 'OP')", next, WebFormClient.Unique("U"));
+            WebFormClient.Sql("insert into Ap_CompStock (code, unitno, tc) select @p0, @p1, 'OP' where not exists (select code from Ap_CompStock where code = @p0)", next, WebFormClient.Unique("U"));
             Register(web, WebFormClient.Unique("DN"));
         }
 
