@@ -23,10 +23,18 @@ namespace TestingFirst
         }
 
         /// <summary>A new blood group; returns its code.</summary>
-        static string Group(WebFormClient web, string name)
+        internal static string Group(WebFormClient web, string name)
         {
             web.Get("BloodGroupMaster.aspx");
             web.Submit("btnSave", "txtName", name, "txtRhTyp", "+ve", "txtencodedate", Today);
+            return web.Value("txtCode");
+        }
+
+        /// <summary>A new donor type; returns its code.</summary>
+        internal static string DonorType(WebFormClient web, string name)
+        {
+            web.Get("frmDonarTypeMaster.aspx");
+            web.Submit("btnSave", "txtName", name);
             return web.Value("txtCode");
         }
 
@@ -35,10 +43,7 @@ namespace TestingFirst
         static string[] Donate(WebFormClient web)
         {
             string name = WebFormClient.Unique("BS");
-            string group = Group(web, name);
-            web.Get("frmDonarTypeMaster.aspx");
-            web.Submit("btnSave", "txtName", name);
-            string type = web.Value("txtCode");
+            string group = Group(web, name), type = DonorType(web, name);
             web.Get("frmComponentMaster.aspx");
             web.Submit("btnSave", "txtdesc", name, "txtExdays", "35", "txtdefault", "100");
             string comp = web.Value("txtCode");

@@ -19,12 +19,7 @@ namespace TestingFirst
         /// <summary>Registers a new donor, of a new donor type and blood group, with a donation of 350; returns the donor code.</summary>
         static string Register(WebFormClient web, string name)
         {
-            web.Get("frmDonarTypeMaster.aspx");
-            web.Submit("btnSave", "txtName", name);
-            string type = web.Value("txtCode");
-            web.Get("BloodGroupMaster.aspx");
-            web.Submit("btnSave", "txtName", name, "txtRhTyp", "+ve", "txtencodedate", DateTime.Today.ToString("dd/MMM/yyyy"));
-            string group = web.Value("txtCode");
+            string type = BloodStockSiteTest.DonorType(web, name), group = BloodStockSiteTest.Group(web, name);
             web.Get("DonarRegistration.aspx");
             web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350", "txtDonarTyp", type, "txtBLGroup", group);
             Assert.AreEqual("/frmQuestionnaire.aspx", web.Url.AbsolutePath, web.Html);
