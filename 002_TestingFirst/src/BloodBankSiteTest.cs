@@ -115,6 +115,9 @@ namespace TestingFirst
             web.Get("BloodRejectionMaster.aspx");
             web.Submit("lnlRefresh");
             StringAssert.Contains(web.Html, ">" + name + "E</span>");
+            // the page's script refreshes the list through its callback, which returns the list
+            web.Submit(null, "__CALLBACKID", "__Page", "__CALLBACKPARAM", "");
+            StringAssert.Contains(web.Html, ">" + name + "E</span>");
         }
 
         [TestMethod()]

@@ -53,10 +53,10 @@ namespace TestingFirst
             return new[] { Regex.Match(web.Html, "unitNo=(\\w+)&amp;blgroup=" + group).Groups[1].Value, group, comp, name };
         }
 
-        /// <summary>Splits the unit into 300 of the component, as frmCompStock's script saves its rows.</summary>
-        static string Split(WebFormClient web, string[] unit)
+        /// <summary>Splits the unit (collected on collDate, default today) into 300 of the component, as frmCompStock's script saves its rows.</summary>
+        static string Split(WebFormClient web, string[] unit, string collDate = null)
         {
-            web.Get("frmCompStock.aspx?isOld=true&unitNo=" + unit[0] + "&blgroup=" + unit[1] + "&colldate=" + Today + "&availqty=450");
+            web.Get("frmCompStock.aspx?isOld=true&unitNo=" + unit[0] + "&blgroup=" + unit[1] + "&colldate=" + (collDate ?? Today) + "&availqty=450");
             return web.Submit(null, "__CALLBACKID", "__Page", "__CALLBACKPARAM",
                 "<Items><Item BlComp=\"" + unit[2] + "\" ExpiryDate=\"" + DateTime.Today.AddDays(35).ToString("dd/MMM/yyyy") + "\" Qty=\"300\"/></Items>");
         }
@@ -79,12 +79,12 @@ namespace TestingFirst
             web.Submit("btnSave", "txtUnitNo", unit[0], "blcode", blcode, "txtcrossMatchBy", "lab", "result", result);
         }
 
-        /// <summary>Issues one unit (100) of the request, its fields filled from getPendingRequestforIssue as the page's script fills them.</summary>
-        static void Issue(WebFormClient web, string request)
+        /// <summary>Issues one unit (100) of the request on the date, its fields filled from getPendingRequestforIssue as the page's script fills them.</summary>
+        static void Issue(WebFormClient web, string request, string date)
         {
             web.Get("getDataByAjax.aspx?type=getPendingRequestforIssue&code=" + request);
             string[] f = { "txtReqNo", "RequestNo", "crossmatch", "crosscode", "compCode", "compcode", "txtUnitNo", "unitNO",
-                "txtDonationNo", "DonationNo", "txtReqComp", "Component", "txtBLGroup", "BLGroup", "txtIssueUnit", "1", "txtIssueQty", "100", "txtIssueDate", Today };
+                "txtDonationNo", "DonationNo", "txtReqComp", "Component", "txtBLGroup", "BLGroup", "txtIssueUnit", "1", "txtIssueQty", "100", "txtIssueDate", date };
             for (int i = 1; i < 14; i += 2) f[i] = Xml(web, f[i]);
             web.Get("frmIssueBlood.aspx");
             web.Submit("ImageButton1", f);
@@ -96,7 +96,9 @@ namespace TestingFirst
             WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string[] unit = Donate(web);
             StringAssert.StartsWith(unit[0], "UNT");
-            StringAssert.Contains(Split(web, unit), "True");
+            string yesterday = DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy");
+            StringAssert.Contains(Split(web, unit, yesterday), "True");
+            Assert.AreEqual(DateTime.Today.AddDays(-1), WebFormClient.Sql("select collectiondate from Ap_CompStock where unitno = @p0 and tc = 'CB'", unit[0]));
             web.Get("frmPendingBloodToComp.aspx");
             Assert.IsFalse(web.Html.Contains("unitNo=" + unit[0] + "&"));
             web.Get("frmBreakComponent.aspx");
@@ -115,9 +117,11 @@ namespace TestingFirst
             web.Get("frmBloodRequest.aspx");
             StringAssert.Contains(web.Html, "getDefaultQty('" + Regex.Match(web.Html, "<option selected=\"selected\" value=\"(\\w+)\"").Groups[1].Value + "');");
             web.Get("frmRequestSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", request);
             StringAssert.Contains(web.Html, "<td>" + request + "</td>");
             CrossMatch(web, request, unit, "rdoReject");
             web.Get("frmRequestSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", request);
             Assert.IsFalse(web.Html.Contains("<td>" + request + "</td>"));
             // rejected: not for issue
             web.Get("frmRequestSearch.aspx?type=pendingforissue");
@@ -150,12 +154,15 @@ namespace TestingFirst
             string[] unit = Donate(web);
             string request = Request(web, unit);
             CrossMatch(web, request, unit, "rdoAccepted");
-            Issue(web, request);
+            string yesterday = DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy");
+            Issue(web, request, yesterday);
             StringAssert.Contains(web.Html, "Data Saved Successfully.");
+            Assert.AreEqual(DateTime.Today.AddDays(-1), WebFormClient.Sql("select issuedate from AP_IssueBlood where requestno = @p0", request));
             web.Get("frmBloodCompStock.aspx");
             StringAssert.Matches(web.Html, new Regex("<td>" + unit[1] + "</td><td>[^<]*</td><td>" + unit[2] + "</td><td>[^<]*</td><td>200</td>"));
             web.Get(WebUtility.HtmlDecode(Regex.Match(web.Html, "Bloodcompstockdetails.aspx\\?BLCODE=" + unit[1] + "&amp;COMPCODE=" + unit[2] + "[^']*").Value));
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>300</td><td>&nbsp;</td>");
+            web.Submit("btnShow", "txtFromdate", yesterday);
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>&nbsp;</td><td>100</td>");
             string tomorrow = DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy");
             web.Submit("btnShow", "txtFromdate", tomorrow, "txtToDate", tomorrow);
@@ -163,6 +170,23 @@ namespace TestingFirst
             Assert.IsFalse(web.Html.Contains("<td>" + unit[2] + "</td>"));
             web.Get("getDataByAjax.aspx?type=getPendingRequestforIssue&code=" + request);
             Assert.AreEqual("", Xml(web, "RequestNo"));
+        }
+
+        [TestMethod()]
+        public void RequestSearch_Text_FindsItsRequestsOnPages()
+        {
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
+            // codes below the page's own (BLR...), which it numbers max+1
+            string code = WebFormClient.Unique("A");
+            for (int i = 0; i < 11; i++)
+                WebFormClient.Sql("insert into Ap_BloodRequest (code, patno) values (@p0, 'IP000001')", code + (char)('A' + i));
+            web.Get("frmRequestSearch.aspx");
+            web.Submit("btnSearch", "txtSearch", code);
+            StringAssert.Contains(web.Html, "11 Record Found");
+            web.Submit(null, "__EVENTTARGET", "gridview1", "__EVENTARGUMENT", "Page$2");
+            Assert.AreEqual(1, Regex.Matches(web.Html, "<td>" + code + "\\w</td>").Count);
+            web.Submit("btnSearch", "txtSearch", WebFormClient.Unique("nothing"));
+            StringAssert.Contains(web.Html, "0 Record Found");
         }
 
         [TestMethod()]
@@ -200,7 +224,7 @@ namespace TestingFirst
             Assert.IsFalse(web.Html.Contains("from AP_BloodCompMast where notinuse<>1"));
             new WebFormClient(WebFormClient.BloodBankSite).Get("frmBloodRequest.aspx");
             web.Submit("lnkRefresh");
-            StringAssert.Contains(web.Html, "from AP_BloodCompMast where notinuse<>1");
+            StringAssert.Contains(web.Html, "from AP_BloodCompMast where notinuse&lt;&gt;1");
             // the site's own log, in its web root
             StringAssert.Contains(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../003_BloodBank/src/test.txt")), "from AP_BloodCompMast where notinuse<>1");
             web.Get("frmQueryAnalyzer.aspx");

@@ -16,12 +16,14 @@ namespace TestingFirst
             return WebFormClient.BloodBankLogIn("admin", "admin");
         }
 
-        /// <summary>Registers a new donor, of a new donor type and blood group, with a donation of 350; returns the donor code.</summary>
-        static string Register(WebFormClient web, string name)
+        /// <summary>Registers a new donor, of a new donor type and blood group, with a donation of 350 (and Yes to
+        /// the question yesTo); returns the donor code.</summary>
+        static string Register(WebFormClient web, string name, string yesTo = null)
         {
             string type = BloodStockSiteTest.DonorType(web, name), group = BloodStockSiteTest.Group(web, name);
             web.Get("DonarRegistration.aspx");
-            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350", "txtDonarTyp", type, "txtBLGroup", group);
+            string yes = "chkyes" + Regex.Match(web.Html, "lblQues(\\d+)\">" + yesTo + "<").Groups[1].Value;
+            web.Submit("btnSave", "txtDonarName", name, "txtRecvQty", "350", "txtDonarTyp", type, "txtBLGroup", group, yes, yesTo == null ? null : "on");
             Assert.AreEqual("/frmQuestionnaire.aspx", web.Url.AbsolutePath, web.Html);
             return Regex.Match(web.Url.Query, "donarcode=(\\w+)").Groups[1].Value;
         }
@@ -81,8 +83,10 @@ namespace TestingFirst
             web.Submit("btngrpAdd", "txtgrpcode", group, "txtgrpname", group, "chkdonate", "on");
             web.Get("frmQuesMast.aspx");
             web.Submit("btnSave", "ddlGroup", Regex.Match(web.Html, "<option value=\"([^\"]*)\">" + group + "</option>").Groups[1].Value, "txtName", question);
-            string donor = Register(web, WebFormClient.Unique("DN"));
+            string donor = Register(web, WebFormClient.Unique("DN"), question);
             Match row = Regex.Match(web.Html, "id=\"[^\"]*lblcode(\\d+)\">(\\w+)</span>(?:(?!lblcode).)*?" + question, RegexOptions.Singleline);
+            // the registration's answer is the donor's, not the question's
+            Assert.AreEqual("1", Convert.ToString(WebFormClient.Sql("select response from Ap_quesResponse where donarcode = @p0 and quescode = @p1", donor, row.Groups[2].Value)));
             web.Submit("btnSave", "drpResponse" + row.Groups[1].Value, "No");
             Assert.AreEqual("/frmNewDonation.aspx", web.Url.AbsolutePath, web.Html);
             Assert.AreEqual("0", Convert.ToString(WebFormClient.Sql("select response from Ap_quesResponse where donarcode = @p0 and quescode = @p1", donor, row.Groups[2].Value)));
@@ -94,6 +98,8 @@ namespace TestingFirst
             WebFormClient web = LogIn();
             string name = WebFormClient.Unique("DN");
             string donor = Register(web, name);
+            // a donation during the last day of the range
+            WebFormClient.Sql("update Ap_DonationDetails set donationdate = @p0 where donarcode = @p1", DateTime.Today.AddHours(10), donor);
             web.Get("DonarMaster.aspx");
             web.Submit("btnShow");
             StringAssert.Contains(web.Html, "<td>" + donor + "</td><td>" + name + "</td>");
@@ -108,6 +114,12 @@ namespace TestingFirst
             web.Get("frmDonarSearch.aspx");
             web.Submit("btnSearch", "txtSearch", name);
             StringAssert.Contains(web.Html, "<td>" + donor + "</td><td>" + name + "</td>");
+            // ten more of the name: the eleventh is on the second page
+            for (int i = 0; i < 10; i++)
+                WebFormClient.Sql("insert into AP_DonarInfo (code, name) values (@p0, @p1)", WebFormClient.Unique("D") + i, name);
+            web.Submit("btnSearch", "txtSearch", name);
+            web.Submit(null, "__EVENTTARGET", "gridview1", "__EVENTARGUMENT", "Page$2");
+            Assert.AreEqual(1, Regex.Matches(web.Html, "<td>" + name + "</td>").Count);
             web.Get("frmDonationSearch.aspx");
             web.Submit("btnSearch", "txtSearch", name);
             StringAssert.Matches(web.Html, new Regex("<td>UNT\\w+</td><td>[^<]*</td><td>Whole Blood</td><td>350</td><td>" + name + "</td>"));

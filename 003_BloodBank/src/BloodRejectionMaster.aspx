@@ -5,6 +5,7 @@
             window.open("frmNewMast.aspx?code=" + encodeURIComponent(code), "test", "width=500,height=400");
         }
         function ReceiveServerData(arg) {
+            document.getElementById("<%= panelTest.ClientID %>").outerHTML = arg;
         }
     </script>
     <h2>Blood Tests</h2>

@@ -38,7 +38,9 @@ namespace BloodBank
         public void RaiseCallbackEvent(string Arg)
         {
             showUpdate();
-            retval = "";
+            System.IO.StringWriter html = new System.IO.StringWriter();
+            panelTest.RenderControl(new HtmlTextWriter(html));
+            retval = html.ToString();
             return; 
         }
         

@@ -33,15 +33,15 @@ public class ClsControls : Page
             }
             else if (ctrl is CheckBoxList)
             {
-                ((CheckBoxList)ctrl).SelectedIndex = 0;
+                ((CheckBoxList)ctrl).ClearSelection();
             }
             else if (ctrl is ListBox)
             {
-                ((ListBox)ctrl).SelectedIndex = 0;
+                ((ListBox)ctrl).ClearSelection();
             }
             else if (ctrl is RadioButtonList)
             {
-                ((RadioButtonList)ctrl).SelectedIndex = 0;
+                ((RadioButtonList)ctrl).ClearSelection();
             }
         }
     }

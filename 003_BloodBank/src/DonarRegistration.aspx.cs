@@ -360,11 +360,13 @@ namespace BloodBank
             string dcode = "";
             string DSTcode = "";
             DbConnection mcon = null;
+            DbTransaction trans = null;
             TelreTor.ColumnDataCollection ht = new ColumnDataCollection();
             try
             {
 
                 mcon = Common.GetConnection("conn");
+                trans = mcon.BeginTransaction();
 
                 DataTable dtable = null;
                 if (CheckNew.Value == "false")
@@ -420,19 +422,22 @@ namespace BloodBank
 
                 if (CheckNew.Value == "false")
                 {
-                    Common.UpdateTable("AP_DonarInfo", ht, PridalinUpdateTableType.Update, "code='" + icode.Replace("'", "''") + "'", mcon, null);
+                    Common.UpdateTable("AP_DonarInfo", ht, PridalinUpdateTableType.Update, "code='" + icode.Replace("'", "''") + "'", mcon, trans);
                 }
                 else
                 {
-                    Common.UpdateTable("AP_DonarInfo", ht, PridalinUpdateTableType.Insert, "", mcon, null);
+                    Common.UpdateTable("AP_DonarInfo", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                 }
 
                 #region 
                 foreach (var a in qdata)
                 {
                     ht = new ColumnDataCollection();
-                    ht.Add("quescheck", a.ischeck);
-                    Common.UpdateTable("AP_QuesMast", ht, PridalinUpdateTableType.Update, "Code='" + a.code.Replace("'", "''") + "'", mcon, null);
+                    ht.Add("donarcode", icode);
+                    ht.Add("quescode", a.code);
+                    ht.Add("response", a.ischeck);
+                    ht.Add("date", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
+                    Common.UpdateTable("Ap_quesResponse", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                 }
 
                 #endregion
@@ -477,7 +482,7 @@ namespace BloodBank
                 ht.Add("hospitalno", "");
                 ht.Add("createuser", Common.MyCStr(Session["user"]));
                 ht.Add("createdate", System.DateTime.Now.ToString("dd/MMM/yyyy"));
-                Common.UpdateTable("Ap_DonationDetails", ht, PridalinUpdateTableType.Insert, "", mcon, null);
+                Common.UpdateTable("Ap_DonationDetails", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                 #endregion
 
                 #region compstock
@@ -493,7 +498,7 @@ namespace BloodBank
                 ht.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 ht.Add("tc", "WB");
                 isaccepted = 0;
-                Common.UpdateTable("Ap_CompStock", ht, PridalinUpdateTableType.Insert, "", mcon, null);
+                Common.UpdateTable("Ap_CompStock", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                 #endregion
 
                 #region compstocktr
@@ -515,7 +520,7 @@ namespace BloodBank
                 ht.Add("qty", Common.MyCDbl(txtRecvQty.Text));
                 ht.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 ht.Add("ri", 1);
-                Common.UpdateTable("Ap_CompStockTR", ht, PridalinUpdateTableType.Insert, "", mcon, null);
+                Common.UpdateTable("Ap_CompStockTR", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                 #endregion
                 #region screening
                 dtable = TableOperation.getTable("Ap_DonarScreening", "", "max(code) as code", "");
@@ -583,15 +588,18 @@ namespace BloodBank
                     if (result > 0)
                     {
 
-                        Common.UpdateTable("Ap_DonarScreening", ht, PridalinUpdateTableType.Insert, "", mcon, null);
+                        Common.UpdateTable("Ap_DonarScreening", ht, PridalinUpdateTableType.Insert, "", mcon, trans);
                     }
                 }
                 #endregion
+                trans.Commit();
                 return true;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (trans != null) trans.Rollback();
+                Response.Write(ex.Message);
                 return false;
             }
             finally

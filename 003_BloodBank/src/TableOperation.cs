@@ -196,15 +196,15 @@ public class TableOperation
     {
         try
         {
-            DataTable columns = getAllColumns(Query);
+            DataTable columns = getTableByQuery(Query);
             string whereClause = "";
             string safeText = (searchText ?? "").Replace("'", "''");
 
-            for (int i = 0; i < columns.Rows.Count; i++)
+            for (int i = 0; i < columns.Columns.Count; i++)
             {
-                whereClause += " "+columns.Rows[i][0] + " like '%" + safeText + "%'";
+                whereClause += " "+columns.Columns[i].ColumnName + " like '%" + safeText + "%'";
 
-                if (i >= 0 && i < columns.Rows.Count - 1)
+                if (i >= 0 && i < columns.Columns.Count - 1)
                 {
                     whereClause += " or";
                 }

@@ -22,6 +22,7 @@ namespace BloodBank
             {
                 if (con==null)
                     con = Common.GetConnection("Conn");
+                tran = con.BeginTransaction();
 
                 string ID, ID1;
                 XmlDocument parser = new XmlDocument();
@@ -104,20 +105,22 @@ namespace BloodBank
                                     itemTrnData.Add("ri", 1);
                                     if (itemHeaderData.Count > 2)
                                     {
-                                        TelreTor.Common.UpdateTable("Ap_CompStock", itemHeaderData, PridalinUpdateTableType.Insert, "", con);
+                                        TelreTor.Common.UpdateTable("Ap_CompStock", itemHeaderData, PridalinUpdateTableType.Insert, "", con, tran);
                                     }
                                     if (itemTrnData.Count > 3)
                                     {
-                                        TelreTor.Common.UpdateTable("Ap_CompStockTR", itemTrnData, PridalinUpdateTableType.Insert, "", con);
+                                        TelreTor.Common.UpdateTable("Ap_CompStockTR", itemTrnData, PridalinUpdateTableType.Insert, "", con, tran);
                                     }
                                 }
                             }
                         }
                 }
+                tran.Commit();
                 return true;
             }
             catch (Exception ex)
             {
+                if (tran != null) tran.Rollback();
                 return false;
             }
             finally{

@@ -110,7 +110,7 @@ namespace BloodBank
                             + "left outer join ap_DonarTypMast on ap_DonarTypMast.code=ap_donarinfo.type ";
                 if (fromDate.ToString().Length > 0)
                 {
-                    str = str + "where ap_donationDetails.donationdate>='" + TelreTor.Common.MyCDate(fromDate, "dd/MMM/yyyy 00:00").ToString("dd/MMM/yyyy") + "' and ap_donationDetails.donationdate<='" + TelreTor.Common.MyCDate(toDate, "dd/MMM/yyyy 23:59").ToString("dd/MMM/yyyy") + "'";
+                    str = str + "where ap_donationDetails.donationdate>='" + TelreTor.Common.MyCDate(fromDate, "dd/MMM/yyyy 00:00").ToString("dd/MMM/yyyy") + "' and ap_donationDetails.donationdate<='" + TelreTor.Common.MyCDate(toDate, "dd/MMM/yyyy 23:59").ToString("dd/MMM/yyyy HH:mm") + "'";
                 }
                 return str.ToUpper();
             }

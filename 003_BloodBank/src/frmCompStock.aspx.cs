@@ -82,7 +82,7 @@ namespace BloodBank
                 colValue.Add("unitNo", Common.MyCStr(txtUnitNo.Text));
                 colValue.Add("compname", "WHOLEBLOOD");
                 colValue.Add("blgroup", blcode);
-                colValue.Add("collectiondate", Common.MyCStr(txtCompDate.Text));
+                colValue.Add("collectiondate", Common.MyCStr(txtCollDate.Text));
                 colValue.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 colValue.Add("qty", Common.MyCStr(txtAvailQty.Text));
                 colValue.Add("expirydate", Common.MyCDate(Common.MyCStr(txtExpDate.Text)));
@@ -209,7 +209,7 @@ namespace BloodBank
 
         protected void Save_Click(object sender, EventArgs e)
         {
-            if (SaveData(isOld))
+            if (SaveData1())
             {
                 ScriptManager.RegisterStartupScript(Page, Page.GetType(), "", "JavaScript:alert(\"Data Saved Successfully.\");", true);
                 ClsControls ClearControl = new ClsControls();
@@ -244,7 +244,7 @@ namespace BloodBank
                 colValue.Add("unitNo", Common.MyCStr(txtUnitNo.Text));
                 colValue.Add("compname", "WHOLEBLOOD");
                 colValue.Add("blgroup", blcode);
-                colValue.Add("collectiondate", Common.MyCStr(txtCompDate.Text));
+                colValue.Add("collectiondate", Common.MyCStr(txtCollDate.Text));
                 colValue.Add("idate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
                 colValue.Add("qty", Common.MyCStr(txtAvailQty.Text));
                 colValue.Add("expirydate", Common.MyCDate(Common.MyCStr(txtExpDate.Text)));

@@ -197,6 +197,10 @@ namespace BloodBank
                 ClsControls controls = new ClsControls();
                 controls.Clear(Form.Controls);
             }
+            else
+            {
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "", "JavaScript:alert(\"Error in Saving Data.\");", true);
+            }
         }
     }
 }

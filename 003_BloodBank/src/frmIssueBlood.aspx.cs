@@ -58,6 +58,10 @@ namespace BloodBank
                 ClsControls clsControls = new ClsControls();
                 clsControls.Clear(Form.Controls);
             }
+            else
+            {
+                ScriptManager.RegisterStartupScript(Page, Page.GetType(), "", "JavaScript:alert(\"Error in Saving Data.\");", true);
+            }
         }
 
         protected bool saveData()
@@ -65,12 +69,14 @@ namespace BloodBank
 
             string code = "";
             DbConnection thisConnection = null;
+            DbTransaction trans = null;
             ColumnDataCollection data = new ColumnDataCollection();
             DataTable mtable;
 
             try
             {
                 thisConnection = Common.GetConnection("conn");
+                trans = thisConnection.BeginTransaction();
                 mtable = null;
 
                 mtable = TableOperation.getTable("AP_IssueBlood", "", "max(code) as code", "");
@@ -88,11 +94,11 @@ namespace BloodBank
                 data.Add("RequestNo", Common.MyCStr(txtReqNo.Text));
                 data.Add("crossno", Common.MyCStr(crossmatch.Value));
                 data.Add("DonationNo", Common.MyCStr(txtDonationNo.Text));
-                data.Add("issuedate", Common.MyCDate(DateTime.Now, "dd/MMM/yyyy").ToString("dd/MMM/yyyy"));
+                data.Add("issuedate", Common.MyCDate(txtIssueDate.Text, "dd/MMM/yyyy").ToString("dd/MMM/yyyy"));
                 data.Add("issueunit", Common.MyCStr(txtIssueUnit.Text));
                 data.Add("issueqty", Common.MyCDbl(txtIssueQty.Text));
 
-                Common.UpdateTable("AP_IssueBlood", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
+                Common.UpdateTable("AP_IssueBlood", data, PridalinUpdateTableType.Insert, "", thisConnection, trans);
 
                 mtable = TableOperation.getTable("Ap_CompStock", "", "max(code) as code", "");
                 string stockcode = Common.incval(Common.MyCStr(mtable.Rows[0]["code"]));
@@ -103,7 +109,7 @@ namespace BloodBank
                 data.Add("qty", Common.MyCStr(txtIssueQty.Text));
                 data.Add("compdate", Common.MyCDate(DateTime.Now));
                 data.Add("TC", "CI");
-                Common.UpdateTable("Ap_CompStock", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
+                Common.UpdateTable("Ap_CompStock", data, PridalinUpdateTableType.Insert, "", thisConnection, trans);
 
                 string ix = "";
                 data = new ColumnDataCollection();
@@ -128,12 +134,14 @@ namespace BloodBank
 
 
 
-                Common.UpdateTable("Ap_CompStockTR", data, PridalinUpdateTableType.Insert, "", thisConnection, null);
+                Common.UpdateTable("Ap_CompStockTR", data, PridalinUpdateTableType.Insert, "", thisConnection, trans);
 
+                trans.Commit();
                 return true;
             }
             catch (Exception)
             {
+                if (trans != null) trans.Rollback();
                 return false;
             }
             finally

@@ -33,6 +33,7 @@ namespace BloodBank
         private void showData(string tcode)
         {
             DataTable dt = TableOperation.getTable("AP_BloodTestMast", " code = '"+tcode.Replace("'", "''")+"'","","");
+            if (dt == null || dt.Rows.Count == 0) return;
 
             txtTestName.Text = Common.MyCStr(dt.Rows[0]["name"]);
             txtAccValue.Text = Common.MyCStr(dt.Rows[0]["acceptedvalue"]);

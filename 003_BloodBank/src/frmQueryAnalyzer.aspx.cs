@@ -58,7 +58,7 @@ namespace BloodBank
             string line;
             while ((line = reader.ReadLine()) != null)
             {
-                lblquery.Text = lblquery.Text + line + "<br>";
+                lblquery.Text = lblquery.Text + HttpUtility.HtmlEncode(line) + "<br>";
             }
             reader.Close();
             }

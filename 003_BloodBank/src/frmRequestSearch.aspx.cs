@@ -43,11 +43,11 @@ namespace BloodBank
             {
                 if (type.Trim().ToUpper() == "pendingforissue".ToUpper())
                 {
-                     dt = TableOperation.getTableByQuery(clsQuery.getPendingRequestforIssue(""));
+                     dt = TableOperation.getTableByQuery(search(clsQuery.getPendingRequestforIssue(""), searchText));
                 }
                 else
                 {
-                    dt = TableOperation.getTableByQuery(clsQuery.getPendingRequest());
+                    dt = TableOperation.getTableByQuery(search(clsQuery.getPendingRequest(), searchText));
                 }
                 Session["SearchResult"] = dt;
             }
@@ -60,6 +60,12 @@ namespace BloodBank
             gridview1.DataBind();
             lblRecordCount.Text = Common.MyCStr(dt.Rows.Count) + " Record Found";
             
+        }
+        // the query's rows that hold the search text in a column; all of them for no text
+        static string search(string qry, string searchText)
+        {
+            if (searchText.Trim().Length == 0) return qry;
+            return "select * from (" + qry + ") found where" + TableOperation.getAdvancedSearchWhereClauseByQuery(qry, searchText);
         }
         protected void btnSearch_Click(object sender, EventArgs e)
         {
