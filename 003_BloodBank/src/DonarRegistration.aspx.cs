@@ -147,7 +147,7 @@ namespace BloodBank
             int rowno = 1;
             Control con = PnlScreening.FindControl("tblScreening");
             Control con1 = con.FindControl("row" + rowno);
-            Control con2 = con1.FindControl("cell" + rowno + " 2");
+            Control con2 = con1.FindControl("cell" + rowno + "2");
             Control con3 = con2.Controls[0];
 
             string result = Common.MyCStr(((TextBox)con3).Text);

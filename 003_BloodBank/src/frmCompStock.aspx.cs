@@ -62,10 +62,10 @@ namespace BloodBank
 
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.Load(new System.IO.StringReader(XMLItems));
 
             try
             {
+                doc.Load(new System.IO.StringReader(XMLItems));
                 newCode = null;
                 newCode2 = null;
                 newCode3 = null;

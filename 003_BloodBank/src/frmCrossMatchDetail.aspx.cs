@@ -17,7 +17,7 @@ namespace BloodBank
                        string RequestNo = TelreTor.Common.MyCStr(Request.QueryString["RequestNo"]);
 
             loadDRP();
-            if (RequestNo.Trim().Length > 0)
+            if (!IsPostBack && RequestNo.Trim().Length > 0)
             {
                 txtReqNo.Text = RequestNo;
 

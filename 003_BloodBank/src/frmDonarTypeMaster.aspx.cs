@@ -65,7 +65,6 @@ namespace BloodBank
                         code = "DNT0000001";
                     }
                 }
-                txtCode.Text = code;
                 param.Add("name", TelreTor.Common.MyCStr(txtName.Text));
                 if (chkstatus.Checked == true)
                 {
@@ -88,6 +87,7 @@ namespace BloodBank
                     param.Add("moddate", TelreTor.Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
                     TelreTor.Common.UpdateTable("AP_DonarTypMast", param, PridalinUpdateTableType.Update, "code='" + clsQuery.escapeSql(code) + "'", con);
                 }
+                txtCode.Text = code;
                 return true;
             }
             catch (Exception ex)
