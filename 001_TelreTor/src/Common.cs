@@ -158,7 +158,7 @@ namespace TelreTor
             {
                 if (objDbProviderFactory == null)
                 {
-                    ConnectionStringSettings section = new ConnectionStringSettings("ConStr",connectionString);
+                    ConnectionStringSettings section = new ConnectionStringSettings("ConStr",connectionString,"System.Data.SqlClient");
                     if (section == null)
                     {
                         throw new Exception("connectionNameSecond doesnt exist.");
@@ -713,6 +713,10 @@ namespace TelreTor
             else if (System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath != null)
             {
                 strFilePath = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath + "\\testhost.txt";
+            }
+            else
+            {
+                strFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testhost.txt");
             }
             if (!File.Exists(strFilePath))
             {
@@ -1403,7 +1407,7 @@ namespace TelreTor
 
         public static String MyAlertBox(String err)
         {
-            string msgbox = "javascript:alert('" + err + "');";
+            string msgbox = "javascript:alert('" + HttpUtility.JavaScriptStringEncode(err) + "');";
             return (msgbox);
         }
 
@@ -1684,6 +1688,10 @@ namespace TelreTor
             {
                 strFormat = strFormat.Trim();
             }
+            if ((amt == 0 && !showzero) || strFormat.IndexOf('#') >= 0)
+            {
+                return strFormat;   // blanks for a hidden zero, hashes for a value wider than noOfcharacter
+            }
 
             string tststrFormat = strFormat;
             tststrFormat = tststrFormat.Replace(",", "");
@@ -1722,7 +1730,7 @@ namespace TelreTor
             }
             if (String.IsNullOrWhiteSpace(fractional.ToString()))
             {
-                fractional.Append("0");
+                fractional.Append(new string('0', DECIMALPLACES));
             }
             string afterStrRetVal = integral.ToString();
 
@@ -2838,6 +2846,7 @@ namespace TelreTor
         }
         public static string gettunvar(string tunning, DbConnection con, DbTransaction tran)
         {
+            bool ownConnection = con == null;
             if (con == null)
             {
                 con = GetConnection();
@@ -2846,6 +2855,10 @@ namespace TelreTor
             string qry = "Select * from systun where code = '" + MyCStr(tunning).Replace("'", "''") + "'";
 
             DataTable dt = GetTable(qry, "tunVal", con, tran);
+            if (ownConnection)
+            {
+                con.Close();
+            }
             if (dt != null && dt.Rows.Count > 0)
             {
                 return MyCStr(dt.Rows[0]["value"]);

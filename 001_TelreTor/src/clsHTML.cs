@@ -134,7 +134,7 @@ namespace TelreTor
                 tdDimension = " border=" + Convert.ToString(border);
             }
 
-            Data.Append("<table " + tdDimension + " width='100%' cellspacing=1 cellpading=0>");
+            Data.Append("<table " + tdDimension + " width='100%' cellspacing=1 cellpadding=0>");
         }
         void EndTable()
         {
@@ -169,6 +169,7 @@ namespace TelreTor
                     string strVal = Common.MyCStr(objData);
                     PrintColumnData(strVal, 100, "%", colSpan, "center", true, "HeaderValue");
                 }
+                EndRow();
             }
 
             EndTable();
@@ -245,6 +246,7 @@ namespace TelreTor
                     f = new Font("Arial", 8, fs);
                    
                     pixsize = (int)(f.Size * size*8);
+                    f.Dispose();
                     sizeIn = "";
                    
                 }
@@ -387,6 +389,10 @@ namespace TelreTor
                     for (int j = 0; j < objReport.collHeadSet.Count; j++)
                     {
                         clsPridalinReportSetting hrs = (clsPridalinReportSetting)objReport.collHeadSet[j];
+                        if (!(hrs.length > 0))
+                        {
+                            continue;   // as the column header: a column of no length is not shown
+                        }
                         string align = "";
                         string strVal = Common.MyCStr(row[hrs.fieldName]);
                         align = "";
@@ -943,31 +949,36 @@ namespace TelreTor
                     int startingRow = rowNum;
                     if (Common.MyLen(objReport.GroupField1)>0)
                     {
-                        prevGroup1 = objReport.tb.Rows[rowNum][objReport.GroupField1] as string;
+                        prevGroup1 = objReport.tb.Rows[rowNum][objReport.GroupField1].ToString();
                     }
                     if (Common.MyLen(objReport.GroupField2)>0)
                     {
-                        prevGroup2 = objReport.tb.Rows[rowNum][objReport.GroupField2] as string;
+                        prevGroup2 = objReport.tb.Rows[rowNum][objReport.GroupField2].ToString();
                     }
                     if (Common.MyLen(objReport.GroupField3)>0)
                     {
-                        prevGroup3 = objReport.tb.Rows[rowNum][objReport.GroupField3] as string;
+                        prevGroup3 = objReport.tb.Rows[rowNum][objReport.GroupField3].ToString();
                     }
                     if (Common.MyLen(objReport.GroupField4)>0)
                     {
-                        prevGroup4 = objReport.tb.Rows[rowNum][objReport.GroupField4] as string;
+                        prevGroup4 = objReport.tb.Rows[rowNum][objReport.GroupField4].ToString();
                     }
                     while (GroupCondition(prevGroup1, prevGroup2, prevGroup3, prevGroup4))
                     {
-                         bool modified = false;
+                         // the row joins the merged cells only while every merge column keeps its value
+                         bool modified = true;
+                         foreach (string fieldName in arrColumn)
+                         {
+                             if (Common.MyCStr(row[fieldName]) != ((clsMerge)((Hashtable)htMergedValue[startingRow])[fieldName]).Value)
+                                 modified = false;
+                         }
                          foreach (string fieldName in arrColumn)
                          {
                              Hashtable htTemp = (Hashtable)htMergedValue[startingRow];
                              clsMerge mergeValue = ((clsMerge)htTemp[fieldName]);
-                             if (Common.MyCStr(row[fieldName]) == mergeValue.Value )
+                             if (modified)
                              {
                                  mergeValue.RowSpan++;
-                                 modified = true;
                              }
                              else
                              {

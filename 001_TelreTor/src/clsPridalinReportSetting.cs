@@ -279,7 +279,7 @@ namespace TelreTor
                     objNew.pdfX = totWidth;
                     objNew.pdfWidth = objNew.length * 0.18;
                     System.Type objType = dt.Columns[obj.fieldName].DataType;
-                    if (objType.Name == "Double" || objType.Name == "Int32" || objType.Name == "Byte" || objType.Name == "Float" || objType.Name == "Decimal")
+                    if (objType.Name == "Double" || objType.Name == "Int32" || objType.Name == "Byte" || objType.Name == "Single" || objType.Name == "Int64" || objType.Name == "Int16" || objType.Name == "Decimal")
                     {
                         objNew.alignment = PridalinAlignmentType.pridalinRight;
                     }

@@ -56,16 +56,17 @@ namespace TelreTor
             String F1 = mHttp.Server.MapPath("~");
             String FN;
             int i = 0;
+            string stem = "\\tmp\\tmp" + Guid.NewGuid().ToString("N");
 
-            FN = F1 + "\\tmp\\tmp" + i + ".pdf";
+            FN = F1 + stem + i + ".pdf";
 
-            redirectto = "~\\tmp\\tmp" + i + ".pdf";
+            redirectto = "~" + stem + i + ".pdf";
 
             while (File.Exists(FN))
             {
                 i++;
-                FN = F1 + "\\tmp\\tmp" + i + ".pdf";
-                redirectto = "~\\tmp\\tmp" + i + ".pdf";
+                FN = F1 + stem + i + ".pdf";
+                redirectto = "~" + stem + i + ".pdf";
             }
 
             strFile = FN;
@@ -217,7 +218,7 @@ namespace TelreTor
             {
                 CurrentY -= LineHt;
             }
-            if (CurrentY <= (3 * LineHt))
+            if (!isFromHead && CurrentY <= (3 * LineHt))
             {
                 PrintPageFooter();
                 PrintPageHeader();
@@ -236,7 +237,9 @@ namespace TelreTor
         private double CheckAlign(clsPDFCaption objPDFCaption, string strPrintText)
         {
             double leftPos = objPDFCaption.Left;
-            SizeF customFont = gp.MeasureString(strPrintText, (new Font(objPDFCaption.FontName, (float)objPDFCaption.Fontsize)));
+            Font captionFont = new Font(objPDFCaption.FontName, (float)objPDFCaption.Fontsize);
+            SizeF customFont = gp.MeasureString(strPrintText, captionFont);
+            captionFont.Dispose();
             if (objPDFCaption.alignment == 1) //Right Align
             {
                  leftPos = leftPos + objPDFCaption.LengthInChar * 0.18 - customFont.Width / 10;

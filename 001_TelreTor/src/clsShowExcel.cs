@@ -23,16 +23,17 @@ namespace TelreTor
             string file;
             string sFile;
             int nFile = 0;
+            string stem = "\\tmp\\tmp" + System.Guid.NewGuid().ToString("N");
             StreamWriter objOut;
 
-            sFile = "~\\tmp\\tmp" + nFile + ".xls";
-            file = appPath + "\\tmp\\tmp" + nFile + ".xls";
+            sFile = "~" + stem + nFile + ".xls";
+            file = appPath + stem + nFile + ".xls";
 
             while (File.Exists(file))
             {
                 nFile += 1;
-                file = appPath + "\\tmp\\tmp" + nFile + ".xls";
-                sFile = "~\\tmp\\tmp" + nFile + ".xls";
+                file = appPath + stem + nFile + ".xls";
+                sFile = "~" + stem + nFile + ".xls";
             }
 
             objOut = File.CreateText(file);

@@ -23,16 +23,17 @@ namespace TelreTor
             string file;
             string sFile;
             int nFile = 0;
+            string stem = "\\tmp\\tmp" + System.Guid.NewGuid().ToString("N");
             StreamWriter objOut;
 
-            sFile = "~\\tmp\\tmp" + nFile + ".doc";
-           file = appPath + "\\tmp\\tmp" + nFile + ".doc"; 
+            sFile = "~" + stem + nFile + ".doc";
+           file = appPath + stem + nFile + ".doc"; 
 
             while (File.Exists(file))
             {                
                 nFile += 1;
-                file = appPath + "\\tmp\\tmp" + nFile + ".doc";
-                sFile = "~\\tmp\\tmp" + nFile + ".doc";
+                file = appPath + stem + nFile + ".doc";
+                sFile = "~" + stem + nFile + ".doc";
             }            
 
             objOut = File.CreateText(file);

@@ -437,16 +437,16 @@ namespace TelreTor
                 this.top = this.top + (int)this.DetailFont.GetHeight(graphics);
                 this.PrintGroupHeader(str1, str2, str3, str4);
                 if (Common.MyLen(this.objReport.GroupField1) > 0)
-                    str1 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField1] as string;
+                    str1 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField1].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField2) > 0)
-                    str2 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField2] as string;
+                    str2 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField2].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField3) > 0)
-                    str3 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField3] as string;
+                    str3 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField3].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField4) > 0)
-                    str4 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField4] as string;
+                    str4 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField4].ToString();
 
                 flag1 = true;
                 while (this.GroupCondition(str1, str2, str3, str4))

@@ -122,5 +122,23 @@ namespace TestingFirst
             Assert.AreEqual(1, dt.Rows.Count);
             Assert.AreEqual("P2", dt.Rows[0]["Code"]);
         }
+
+        [TestMethod()]
+        public void AlertBoxAndNumberFormatOutputAsAsked()
+        {
+            Assert.AreEqual("javascript:alert('it\\u0027s');", Common.MyAlertBox("it's"));
+            Assert.AreEqual("    .  ", Common.myformat(0, false, false, 6, 2, false, false));
+            Assert.AreEqual("0.00", Common.myformat(0, false, true, 6, 2, false, false));
+            Assert.AreEqual("#####", Common.myformat(123456789, false, false, 5, 2, false, false));
+            Assert.AreEqual("1,234.50", Common.myformat(1234.5, false, false, 10, 2, false, false));
+        }
+
+        [TestMethod()]
+        public void QueryLogOutsideAWebApplicationGoesBesideTheProgram()
+        {
+            string query = "select 1 -- " + Guid.NewGuid();
+            Common.logquery(query);
+            StringAssert.Contains(System.IO.File.ReadAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testhost.txt")), query);
+        }
     }
 }

@@ -74,6 +74,19 @@ namespace TestingFirst
         }
 
         [TestMethod()]
+        public void HtmlReportMergesCellsWhileEveryMergeColumnKeepsItsValue_HidesColumnsOfNoLength()
+        {
+            ArrayList coll = new ArrayList();
+            clsPridalinReportSetting.AddRep(coll, "Dept", "Dept", 10, false, true);
+            clsPridalinReportSetting.AddRep(coll, "Item", "Item", 20, false, true);
+            clsPridalinReportSetting.AddRep(coll, "Amount", "Amount", 0, false);
+            string html = clsPridalinReportSetting.ShowReportOutput("", "R1", coll, Stock(1), "Stock", Header(), new ArrayList(), 0, 2).ToString();
+            StringAssert.Contains(html, ">Pipette</td>");
+            StringAssert.Contains(html, ">Centrifuge</td>");
+            Assert.IsFalse(html.Contains(">10.5</td>"));
+        }
+
+        [TestMethod()]
         public void PrintedReportRunsOnToASecondPage()
         {
             // Each page header reads the company details from the configured "Conn" database (table CompanyInfo).
@@ -137,6 +150,7 @@ namespace TestingFirst
                 Controls.Add(form);
                 PridalinNumericTextBox amount = new PridalinNumericTextBox();
                 amount.ID = "amount";
+                amount.OnBlurScript = "blurred();";
                 form.Controls.Add(amount);
                 PridalinWebTextBox name = new PridalinWebTextBox();
                 name.ID = "name";
@@ -169,6 +183,7 @@ namespace TestingFirst
             StringAssert.Contains(html, "onchange=\"this.value=YouWebFormatNumber(this.value,&#39;0.00&#39;, false, false);\"");
             StringAssert.Contains(html, "onChange=\"JavaScript:changed();\" pridalinTag=\"T1\"");
             StringAssert.Contains(html, "onBlur=\"JavaScript:left();\"");
+            StringAssert.Contains(html, "onBlur=\"blurred();\"");
         }
     }
 }

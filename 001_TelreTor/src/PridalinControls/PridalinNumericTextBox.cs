@@ -28,8 +28,8 @@ namespace TelreTor.PridalinControls
 <script language='JavaScript'>
 function YouWebFormatNumber(num, format, allowminus, allowblank)
 {
-	num=num.replace(' ','');
-	num=num.replace(',','');
+	num=num.replace(/ /g,'');
+	num=num.replace(/,/g,'');
 	if(num=='' && allowblank)
 		return '';
 	if(isNaN(num))
@@ -83,16 +83,19 @@ function YouWebFormatNumber(num, format, allowminus, allowblank)
 			onchagne = "this.value=YouWebFormatNumber(this.value,'"+format+"', "+allowminusvalue.ToString().ToLower()+", "+allowblank.ToString().ToLower()+");";
 			onchagne += OnChangeScript;
 			Attributes.Add("onchange",onchagne);
+			string onblur = OnBlurScript;
 			if(HttpContext.Current!=null)
 			{
 				if(HttpContext.Current.Request.Browser.Type.IndexOf("IE")>-1)
 				{
 					writer.AddAttribute("onFocus","JavaScript:this.style.backgroundColor='" +
 	ColorTranslator.ToHtml(OnFocusBackColor) + "';");
-					writer.AddAttribute("onBlur","JavaScript:this.style.backgroundColor='" +
-						ColorTranslator.ToHtml(BackColor) + "';");
+					onblur = "JavaScript:this.style.backgroundColor='" +
+						ColorTranslator.ToHtml(BackColor) + "';" + onblur;
 				}
 			}
+			if(!String.IsNullOrEmpty(onblur))
+				writer.AddAttribute("onBlur",onblur);
 			base.AddAttributesToRender(writer);
 		}
 		[Bindable(true),Category("Appearance"),DefaultValue("0.00"),
