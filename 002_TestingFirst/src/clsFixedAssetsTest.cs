@@ -53,6 +53,7 @@ namespace TestingFirst
             bool expected = true;
             bool actual;
             actual = target.SaveData(bPullAct, cnAlian, tr);
+            cnAlian.Close();
             Assert.AreEqual(expected, actual);
             // Runs only after the equality check passes, so a true result still ends as
             // inconclusive rather than passed; a false result fails at the assert above first.
