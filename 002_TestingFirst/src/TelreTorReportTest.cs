@@ -104,6 +104,10 @@ namespace TestingFirst
             clsWindowPrint print = new clsWindowPrint(report, document);
             document.Print();
             Assert.AreEqual(2, preview.GetPreviewPageInfo().Length);
+            // Grouped by a number as by text: the rows of 1 make one group, not a group each.
+            report.GroupField1 = "Amount";
+            document.Print();
+            Assert.AreEqual(2, preview.GetPreviewPageInfo().Length);
 
             // A page header holds the company name, its three address lines one under another, and the caption.
             print.graphics = Graphics.FromImage(new Bitmap(100, 100));
