@@ -14,7 +14,7 @@ namespace TestingFirst
     [TestClass()]
     public class BloodStockSiteTest
     {
-        static readonly string Today = DateTime.Today.ToString("dd/MMM/yyyy");
+        static readonly string Today = DateTime.Today.ToString("dd/MMM/yyyy"), Yesterday = DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy");
 
         /// <summary>The text of the first element named tag in the XML of getDataByAjax.</summary>
         static string Xml(WebFormClient web, string tag)
@@ -96,8 +96,7 @@ namespace TestingFirst
             WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string[] unit = Donate(web);
             StringAssert.StartsWith(unit[0], "UNT");
-            string yesterday = DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy");
-            StringAssert.Contains(Split(web, unit, yesterday), "True");
+            StringAssert.Contains(Split(web, unit, Yesterday), "True");
             Assert.AreEqual(DateTime.Today.AddDays(-1), WebFormClient.Sql("select collectiondate from Ap_CompStock where unitno = @p0 and tc = 'CB'", unit[0]));
             web.Get("frmPendingBloodToComp.aspx");
             Assert.IsFalse(web.Html.Contains("unitNo=" + unit[0] + "&"));
@@ -154,15 +153,14 @@ namespace TestingFirst
             string[] unit = Donate(web);
             string request = Request(web, unit);
             CrossMatch(web, request, unit, "rdoAccepted");
-            string yesterday = DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy");
-            Issue(web, request, yesterday);
+            Issue(web, request, Yesterday);
             StringAssert.Contains(web.Html, "Data Saved Successfully.");
             Assert.AreEqual(DateTime.Today.AddDays(-1), WebFormClient.Sql("select issuedate from AP_IssueBlood where requestno = @p0", request));
             web.Get("frmBloodCompStock.aspx");
             StringAssert.Matches(web.Html, new Regex("<td>" + unit[1] + "</td><td>[^<]*</td><td>" + unit[2] + "</td><td>[^<]*</td><td>200</td>"));
             web.Get(WebUtility.HtmlDecode(Regex.Match(web.Html, "Bloodcompstockdetails.aspx\\?BLCODE=" + unit[1] + "&amp;COMPCODE=" + unit[2] + "[^']*").Value));
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>300</td><td>&nbsp;</td>");
-            web.Submit("btnShow", "txtFromdate", yesterday);
+            web.Submit("btnShow", "txtFromdate", Yesterday);
             StringAssert.Contains(web.Html, "<td>" + unit[2] + "</td><td>&nbsp;</td><td>100</td>");
             string tomorrow = DateTime.Today.AddDays(1).ToString("dd/MMM/yyyy");
             web.Submit("btnShow", "txtFromdate", tomorrow, "txtToDate", tomorrow);
