@@ -48,9 +48,9 @@ namespace TestingFirst
 
         private static string Text(XmlElement result) { return result == null ? null : result.InnerText; }
 
-        private static string Field(XmlElement obj, string name)
+        private static string Field(XmlElement result, string name)
         {
-            XmlNode n = obj.ChildNodes.Cast<XmlNode>().FirstOrDefault(c => c.LocalName == name);
+            XmlNode n = result.ChildNodes.Cast<XmlNode>().FirstOrDefault(c => c.LocalName == name);
             return n == null ? null : n.InnerText.Trim();
         }
 
@@ -198,11 +198,11 @@ namespace TestingFirst
                 P("ContractType", "WARRANTY") + P("StartDate", new DateTime(2024, 1, 1)) + P("EndDate", new DateTime(2024, 12, 31, 17, 0, 0)) +
                 P("Vendor", "V002") + P("VendorRefNo", "W" + Run) + P("VendorInvoiceDate", new DateTime(2024, 1, 5)) + P("Remarks", "renewed") +
                 "</objAMC>", P("isNew", "false"))));
-            XmlElement obj = Call("GetServiceContract", P("code", code));
-            Assert.AreEqual("renewed", Field(obj, "Remarks"));
-            Assert.AreEqual("WARRANTY", Field(obj, "ContractType"));
-            Assert.AreEqual("V002", Field(obj, "Vendor"));
-            StringAssert.StartsWith(Field(obj, "VendorInvoiceDate"), "2024-01-05");
+            XmlElement contract = Call("GetServiceContract", P("code", code));
+            Assert.AreEqual("renewed", Field(contract, "Remarks"));
+            Assert.AreEqual("WARRANTY", Field(contract, "ContractType"));
+            Assert.AreEqual("V002", Field(contract, "Vendor"));
+            StringAssert.StartsWith(Field(contract, "VendorInvoiceDate"), "2024-01-05");
 
             Assert.AreEqual(1, Where(Call("GetAllServiceContracts"), "Code", code).Count);
             string range = P("startDate", new DateTime(2024, 1, 1)) + P("EndDate", new DateTime(2024, 12, 31));

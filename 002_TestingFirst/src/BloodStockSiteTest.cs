@@ -83,11 +83,11 @@ namespace TestingFirst
         static void Issue(WebFormClient web, string request, string date)
         {
             web.Get("getDataByAjax.aspx?type=getPendingRequestforIssue&code=" + request);
-            string[] f = { "txtReqNo", "RequestNo", "crossmatch", "crosscode", "compCode", "compcode", "txtUnitNo", "unitNO",
+            string[] fields = { "txtReqNo", "RequestNo", "crossmatch", "crosscode", "compCode", "compcode", "txtUnitNo", "unitNO",
                 "txtDonationNo", "DonationNo", "txtReqComp", "Component", "txtBLGroup", "BLGroup", "txtIssueUnit", "1", "txtIssueQty", "100", "txtIssueDate", date };
-            for (int i = 1; i < 14; i += 2) f[i] = Xml(web, f[i]);
+            for (int i = 1; i < 14; i += 2) fields[i] = Xml(web, fields[i]);
             web.Get("frmIssueBlood.aspx");
-            web.Submit("ImageButton1", f);
+            web.Submit("ImageButton1", fields);
         }
 
         [TestMethod()]
@@ -193,7 +193,7 @@ namespace TestingFirst
             WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string[] unit = Donate(web);
             web.Get("frmBloodCompStock.aspx");
-            web.Submit("btnShow", "txtdate", DateTime.Today.AddDays(-1).ToString("dd/MMM/yyyy"));
+            web.Submit("btnShow", "txtdate", Yesterday);
             Assert.IsFalse(web.Html.Contains("<td>" + unit[1] + "</td>"));
             web.Get("frmBloodCompStock.aspx");
             StringAssert.Matches(web.Html, new Regex("<td>" + unit[1] + "</td><td>[^<]*</td><td>WHOLEBLOOD</td><td>[^<]*</td><td>450</td>"));

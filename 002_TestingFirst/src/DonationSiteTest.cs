@@ -11,11 +11,6 @@ namespace TestingFirst
     [TestClass()]
     public class DonationSiteTest
     {
-        static WebFormClient LogIn()
-        {
-            return WebFormClient.BloodBankLogIn("admin", "admin");
-        }
-
         /// <summary>Registers a new donor, of a new donor type and blood group, with a donation of 350 (and Yes to
         /// the question yesTo); returns the donor code.</summary>
         static string Register(WebFormClient web, string name, string yesTo = null)
@@ -38,7 +33,7 @@ namespace TestingFirst
         [TestMethod()]
         public void Registration_NewDonor_ShownInDonationListAndOpensReadOnly()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("DN");
             string donor = Register(web, name);
             MatchCollection donations = TodaysDonations(web, donor);
@@ -55,7 +50,7 @@ namespace TestingFirst
         [TestMethod()]
         public void Registration_FurtherDonationOfExistingDonor_ListedTwice()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string donor = Register(web, WebFormClient.Unique("DN"));
             web.Get("DonarRegistration.aspx");
             web.Submit("btnSave", "CheckNew", "false", "txtDonar", donor, "txtDonarName", "again", "txtRecvQty", "300");
@@ -67,7 +62,7 @@ namespace TestingFirst
         public void Registration_NextDonationCodeTakenInStock_StillSaves()
         {
             // The other stock writers (frmCompStock, opening balance) number Ap_CompStock max+1 over all its codes.
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             Register(web, WebFormClient.Unique("DN"));
             string next = TelreTor.Common.incval(Convert.ToString(WebFormClient.Sql("select max(code) from Ap_DonationDetails")));
             WebFormClient.Sql("insert into Ap_CompStock (code, unitno, tc) select @p0, @p1, 'OP' where not exists (select code from Ap_CompStock where code = @p0)", next, WebFormClient.Unique("U"));
@@ -77,7 +72,7 @@ namespace TestingFirst
         [TestMethod()]
         public void Questionnaire_Save_StoresEachAnswer()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string group = WebFormClient.Unique("G"), question = WebFormClient.Unique("Q");
             web.Get("GroupMaster.aspx");
             web.Submit("btngrpAdd", "txtgrpcode", group, "txtgrpname", group, "chkdonate", "on");
@@ -95,7 +90,7 @@ namespace TestingFirst
         [TestMethod()]
         public void DonorReport_Today_ShowsDonor()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("DN");
             string donor = Register(web, name);
             // a donation during the last day of the range
@@ -108,7 +103,7 @@ namespace TestingFirst
         [TestMethod()]
         public void DonorAndUnitSearch_FindTheDonorAndTheUnit()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string name = WebFormClient.Unique("DN");
             string donor = Register(web, name);
             web.Get("frmDonarSearch.aspx");
@@ -128,7 +123,7 @@ namespace TestingFirst
         [TestMethod()]
         public void UnitSearch_NoDonorFound_ListsNoUnit()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             Register(web, WebFormClient.Unique("DN"));
             web.Get("frmDonationSearch.aspx");
             web.Submit("btnSearch", "txtSearch", WebFormClient.Unique("nobody"));
@@ -139,7 +134,7 @@ namespace TestingFirst
         [TestMethod()]
         public void PatientAndConsultantSearch_FindWhatTheyAreGiven()
         {
-            WebFormClient web = LogIn();
+            WebFormClient web = WebFormClient.BloodBankLogIn("admin", "admin");
             string consultant = WebFormClient.Unique("C");
             WebFormClient.Sql("insert into consmast (code, name) values (@p0, @p0)", consultant);
             // the patient the schema seeds as admitted

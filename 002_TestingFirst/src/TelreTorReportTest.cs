@@ -175,7 +175,7 @@ namespace TestingFirst
             try
             {
                 HttpContext context = Request(Path.GetTempPath(), output);
-                ((IHttpHandler)new ControlsPage()).ProcessRequest(context);
+                new ControlsPage().ProcessRequest(context);
                 context.Response.Flush();
             }
             finally

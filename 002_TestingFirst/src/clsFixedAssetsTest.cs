@@ -43,7 +43,7 @@ namespace TestingFirst
         public void SaveDataTest()
         {
             FixedAssetsMgmtClasses.clsFixedAssets target = new FixedAssetsMgmtClasses.clsFixedAssets();
-            bool bPullAct = false;
+            bool isNew = false;
             // Opens against the configured "Conn" database, so the test needs that database to be
             // reachable.
             System.Data.Common.DbConnection cnAlian = TelreTor.Common.GetConnection("Conn");
@@ -52,7 +52,7 @@ namespace TestingFirst
             System.Data.Common.DbTransaction tr = null;
             bool expected = true;
             bool actual;
-            actual = target.SaveData(bPullAct, cnAlian, tr);
+            actual = target.SaveData(isNew, cnAlian, tr);
             cnAlian.Close();
             Assert.AreEqual(expected, actual);
             // Runs only after the equality check passes, so a true result still ends as
