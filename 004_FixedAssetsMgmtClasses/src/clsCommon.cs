@@ -97,7 +97,6 @@ namespace FixedAssetsMgmtClasses
         {
             ArrayList strSQL = new ArrayList();
 
-            strSQL = new ArrayList();
             strSQL.Add("Code char(20) not null primary key");
             strSQL.Add("FACODE Char(20) not null");
             strSQL.Add("Location varchar(100)");

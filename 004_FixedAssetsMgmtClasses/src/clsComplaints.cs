@@ -117,7 +117,7 @@ namespace FixedAssetsMgmtClasses
             cols.Add("ComplaintsBy", (Common.MyLen(ComplaintBy) > 0) ? ComplaintBy : null);
             cols.Add("ReceivingUser", (Common.MyLen(ReceiveBy) > 0) ? ReceiveBy : null);
             cols.Add("ComplaintNo", (Common.MyLen(ComplaintNo) > 0) ? ComplaintNo : null);
-            cols.Add("ExpResolveDate", (ExpectedResolutionDate == null) ? (Nullable<DateTime>)null : ExpectedResolutionDate);
+            cols.Add("ExpResolveDate", ExpectedResolutionDate);
             cols.Add("Remarks", (Common.MyLen(Remarks) > 0) ? Remarks : null);
             if (isNew)
             {

@@ -220,7 +220,7 @@ namespace FixedAssetsMgmtClasses
             }
             else
             {
-                vSql = "select fa.Code,Description,ICode,ModelNo,SERIAL,Make,BatchNo,OurSNO, FACost,FALife,AfterLifeCost,CostingDate, ERP_FA_LocationMasterNew.locname as Location, substring( (select isnull( max(convert(varchar(20),isnull(startdate,getdate()),102)+'|' + rtrim(isnull(ERP_commoncontacts.Name,''))),'YYYY.MM.DD|') from ERP_FA_AMCS left outer join ERP_commoncontacts on ERP_FA_AMCS.vendor=ERP_commoncontacts.code  where ERP_FA_AMCS.facode=fa.code),12,100) as lastvendor from ERP_FA_FixedAssets fa left outer join ERP_FA_LocationMasterNew  on fa.currloccode = ERP_FA_LocationMasterNew.acode " + query; ;
+                vSql = "select fa.Code,Description,ICode,ModelNo,SERIAL,Make,BatchNo,OurSNO, FACost,FALife,AfterLifeCost,CostingDate, ERP_FA_LocationMasterNew.locname as Location, substring( (select isnull( max(convert(varchar(20),isnull(startdate,getdate()),102)+'|' + rtrim(isnull(ERP_commoncontacts.Name,''))),'YYYY.MM.DD|') from ERP_FA_AMCS left outer join ERP_commoncontacts on ERP_FA_AMCS.vendor=ERP_commoncontacts.code  where ERP_FA_AMCS.facode=fa.code),12,100) as lastvendor from ERP_FA_FixedAssets fa left outer join ERP_FA_LocationMasterNew  on fa.currloccode = ERP_FA_LocationMasterNew.acode " + query;
             }
             return Common.GetTable(vSql, "ERP_FA_FixedAssets", conn, trans);
         }

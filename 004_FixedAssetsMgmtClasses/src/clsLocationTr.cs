@@ -102,11 +102,9 @@ namespace FixedAssetsMgmtClasses
         }
 
         public int CountRows(DbConnection conn, DbTransaction trans) {
-            int retVal;
             String vSql = "select * from ERP_FA_LocationTR where facode = '" + EscapeSql(FACODE) + "'";
             System.Data.DataTable vTab = Common.GetTable(vSql, "ERP_FA_LocationTR", conn, trans);
-            retVal = vTab.Rows.Count;
-            return retVal;
+            return vTab.Rows.Count;
         }
 
     }

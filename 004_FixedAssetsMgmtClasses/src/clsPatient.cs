@@ -88,8 +88,7 @@ namespace FixedAssetsMgmtClasses
         public static DataTable GetPatientByCode(string code, DbConnection conn, DbTransaction trans)
         {
             string strSQL = @"select *,TYP ,ROOMNO,PATNO from patient left outer join bills on code = pcode where code = '" + clsCommon.EscapeSql(code) + "'";
-            DataTable dt = Common.GetTable(strSQL, clsTableName.Patient, conn, trans);
-            return dt;
+            return Common.GetTable(strSQL, clsTableName.Patient, conn, trans);
         }
     }    
 

@@ -267,7 +267,7 @@ namespace FixedAssetsMgmtClasses
             cdc.Add("VRefNo", Common.MyLen(VendorRefNo) > 0 ? VendorRefNo : null );
             cdc.Add("StartDate", StartDate);
             cdc.Add("EndDate", EndDate);
-            cdc.Add("VDate", VendorInvoiceDate == null ? null : VendorInvoiceDate);
+            cdc.Add("VDate", VendorInvoiceDate);
             cdc.Add("SerContractTyp", (int)ContractType);
             cdc.Add("Remarks", Common.MyLen(Remarks) > 0 ? Remarks : null);
             if (isNew)
