@@ -58,9 +58,9 @@ namespace FixedAssetsMgmtService
             DbConnection conn = Common.GetConnection("Conn");
             try
             {
-                clsFixedAssets obj = new clsFixedAssets();
-                obj.FillData(code, conn, null);
-                return obj;
+                clsFixedAssets asset = new clsFixedAssets();
+                asset.FillData(code, conn, null);
+                return asset;
             }
             finally
             {
@@ -101,9 +101,9 @@ namespace FixedAssetsMgmtService
             DbConnection conn = Common.GetConnection("Conn");
             try
             {
-                clsPatient obj = new clsPatient();
-                obj.GetPatient(code, conn, null);
-                return obj;
+                clsPatient patient = new clsPatient();
+                patient.GetPatient(code, conn, null);
+                return patient;
             }
             finally
             {
@@ -334,9 +334,9 @@ namespace FixedAssetsMgmtService
             DbConnection conn = Common.GetConnection("Conn");
             try
             {
-                clsLocationMasterNew obj = new clsLocationMasterNew();
-                obj.FillData(code, conn, null);
-                return obj;
+                clsLocationMasterNew location = new clsLocationMasterNew();
+                location.FillData(code, conn, null);
+                return location;
             }
             finally
             {
@@ -675,9 +675,9 @@ namespace FixedAssetsMgmtService
             DbConnection conn = Common.GetConnection("Conn");
             try
             {
-                clsServiceContract obj = new clsServiceContract();
-                obj.FillData(code, conn, null);
-                return obj;
+                clsServiceContract contract = new clsServiceContract();
+                contract.FillData(code, conn, null);
+                return contract;
             }
             finally
             {
@@ -792,9 +792,9 @@ namespace FixedAssetsMgmtService
             DbConnection conn = Common.GetConnection("Conn");
             try
             {
-                clsComplaints obj = new clsComplaints();
-                obj.FillData(code, conn, null);
-                return obj;
+                clsComplaints complaint = new clsComplaints();
+                complaint.FillData(code, conn, null);
+                return complaint;
             }
             finally
             {
