@@ -43,322 +43,304 @@ public class clsCreateTables
     private static void createAp_quesGroup()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("GroupCode char(10) primary key");
-        terastypar1.Add("Name varchar(100) null");
-        terastypar1.Add("IsDonate int null");
-        Common.changeTableACCESS(terastypar1, "Ap_quesGroup", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("GroupCode char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("IsDonate int null");
+        Common.changeTableACCESS(columns, "Ap_quesGroup", SQLconn);
         SQLconn.Close();
     }
     private static void createAp_quesResponse()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("QuesCode char(10) null");
-        terastypar1.Add("DonarCode char(11)null");
-        terastypar1.Add("Response int null");
-        terastypar1.Add("isAccepted int null");
-        terastypar1.Add("Date datetime null");
-        Common.changeTableACCESS(terastypar1, "Ap_quesResponse", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("QuesCode char(10) null");
+        columns.Add("DonarCode char(11)null");
+        columns.Add("Response int null");
+        columns.Add("isAccepted int null");
+        columns.Add("Date datetime null");
+        Common.changeTableACCESS(columns, "Ap_quesResponse", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_BloodGroupMast()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("Code char(10) primary key");
-        terastypar1.Add("Name varchar(100) null");
-        terastypar1.Add("RhType varchar(50) null");
-        terastypar1.Add("NotInUse int null");
-        terastypar1.Add("CreateBy varchar(100) null");
-        terastypar1.Add("CreateDate datetime null");
-        terastypar1.Add("ModUser varchar(100) null");
-        terastypar1.Add("ModDate datetime null");
-        Common.changeTableACCESS(terastypar1, "AP_BloodGroupMast", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("RhType varchar(50) null");
+        columns.Add("NotInUse int null");
+        columns.Add("CreateBy varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+        Common.changeTableACCESS(columns, "AP_BloodGroupMast", SQLconn);
         SQLconn.Close();
     }
 
     public static void createAp_DonarTypMast()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("Code char(10) primary key");
-        terastypar1.Add("Name varchar(100) null");
-        terastypar1.Add("NotInUse int null");
-        terastypar1.Add("CreateBy varchar(100) null");
-        terastypar1.Add("CreateDate datetime null");
-        terastypar1.Add("ModUser varchar(100) null");
-        terastypar1.Add("ModDate datetime null");
-        Common.changeTableACCESS(terastypar1, "AP_DonarTypMast", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("NotInUse int null");
+        columns.Add("CreateBy varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+        Common.changeTableACCESS(columns, "AP_DonarTypMast", SQLconn);
         SQLconn.Close();
     }
 
     public static void createAp_QuesMast()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("Code char(10) primary key");
-        terastypar1.Add("Question varchar(255) null");
-        terastypar1.Add("NotInUse int null");
-        terastypar1.Add("CreateBy varchar(100) null");
-        terastypar1.Add("CreateDate datetime null");
-        terastypar1.Add("ModUser varchar(100) null");
-        terastypar1.Add("ModDate datetime null");
-        terastypar1.Add("GrpCode char(10) null");
-        terastypar1.Add("quescheck int null");
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Question varchar(255) null");
+        columns.Add("NotInUse int null");
+        columns.Add("CreateBy varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+        columns.Add("GrpCode char(10) null");
+        columns.Add("quescheck int null");
 
 
-        Common.changeTableACCESS(terastypar1, "AP_QuesMast", SQLconn);
+        Common.changeTableACCESS(columns, "AP_QuesMast", SQLconn);
         SQLconn.Close();
     }
 
     public static void createAP_BloodCompMast()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terastypar1 = new ArrayList();
-        terastypar1 = new ArrayList();
-        terastypar1.Add("Code char(10) primary key");
-        terastypar1.Add("Name varchar(100) null");
-        terastypar1.Add("DefaultQty int null");
-        terastypar1.Add("NotInUse int null");
-        terastypar1.Add("ExpiryDays int null");
-        terastypar1.Add("CreateBy varchar(100) null");
-        terastypar1.Add("CreateDate datetime null");
-        terastypar1.Add("ModUser varchar(100) null");
-        terastypar1.Add("ModDate datetime null");
-        Common.changeTableACCESS(terastypar1, "AP_BloodCompMast", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("DefaultQty int null");
+        columns.Add("NotInUse int null");
+        columns.Add("ExpiryDays int null");
+        columns.Add("CreateBy varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+        Common.changeTableACCESS(columns, "AP_BloodCompMast", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_BloodTestMast()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("Name varchar(100) null");
-        terasTypar1.Add("AcceptedValue varchar(50) null");
-        terasTypar1.Add("RejectedValue varchar(50) null");
-        terasTypar1.Add("CreateBy varchar(100) null");
-        terasTypar1.Add("CreateDate datetime null");
-        terasTypar1.Add("ModUser varchar(100) null");
-        terasTypar1.Add("ModDate datetime null");
-       Common.changeTableACCESS(terasTypar1, "AP_BloodTestMast", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("AcceptedValue varchar(50) null");
+        columns.Add("RejectedValue varchar(50) null");
+        columns.Add("CreateBy varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+       Common.changeTableACCESS(columns, "AP_BloodTestMast", SQLconn);
        SQLconn.Close();
 
     }
     public static void createAP_DonarInfo()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("Name varchar(100) null");
-        terasTypar1.Add("Guardian varchar(100) null");
-        terasTypar1.Add("Type varchar(100) null");
-        terasTypar1.Add("DOB datetime null");
-        terasTypar1.Add("Age int null");
-        terasTypar1.Add("Sex char(10) null");
-        terasTypar1.Add("Height float null");
-        terasTypar1.Add("Weight float null");
-        terasTypar1.Add("BloodGroup char(30) null");
-        terasTypar1.Add("Email varchar(100) null");
-        terasTypar1.Add("MobileNo char(20) null");
-        terasTypar1.Add("ContactNoInEmgcy char(20) null");
-        terasTypar1.Add("LAdd1 varchar(200) null");
-        terasTypar1.Add("LAdd2 varchar(200) null");
-        terasTypar1.Add("Lcity varchar(100) null");
-        terasTypar1.Add("Lstate varchar(100) null");
-        terasTypar1.Add("Lcountry varchar(100) null");
-        terasTypar1.Add("LpinCode char(10) null");
-        terasTypar1.Add("LPhoneRes char(20) null");
-        terasTypar1.Add("LPhoneOff char(20) null");
-        terasTypar1.Add("PAdd1 varchar(200) null");
-        terasTypar1.Add("PAdd2 varchar(200) null");
-        terasTypar1.Add("Pcity varchar(100) null");
-        terasTypar1.Add("Pstate varchar(100) null");
-        terasTypar1.Add("Pcountry varchar(100) null");
-        terasTypar1.Add("PpinCode char(10) null");
-        terasTypar1.Add("PPhoneRes char(20) null");
-        terasTypar1.Add("PPhoneOff char(20) null");
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("Name varchar(100) null");
+        columns.Add("Guardian varchar(100) null");
+        columns.Add("Type varchar(100) null");
+        columns.Add("DOB datetime null");
+        columns.Add("Age int null");
+        columns.Add("Sex char(10) null");
+        columns.Add("Height float null");
+        columns.Add("Weight float null");
+        columns.Add("BloodGroup char(30) null");
+        columns.Add("Email varchar(100) null");
+        columns.Add("MobileNo char(20) null");
+        columns.Add("ContactNoInEmgcy char(20) null");
+        columns.Add("LAdd1 varchar(200) null");
+        columns.Add("LAdd2 varchar(200) null");
+        columns.Add("Lcity varchar(100) null");
+        columns.Add("Lstate varchar(100) null");
+        columns.Add("Lcountry varchar(100) null");
+        columns.Add("LpinCode char(10) null");
+        columns.Add("LPhoneRes char(20) null");
+        columns.Add("LPhoneOff char(20) null");
+        columns.Add("PAdd1 varchar(200) null");
+        columns.Add("PAdd2 varchar(200) null");
+        columns.Add("Pcity varchar(100) null");
+        columns.Add("Pstate varchar(100) null");
+        columns.Add("Pcountry varchar(100) null");
+        columns.Add("PpinCode char(10) null");
+        columns.Add("PPhoneRes char(20) null");
+        columns.Add("PPhoneOff char(20) null");
         
-        Common.changeTableACCESS(terasTypar1, "AP_DonarInfo", SQLconn);
+        Common.changeTableACCESS(columns, "AP_DonarInfo", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_DonationDetails()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) null");
-        terasTypar1.Add("DonarCode char(10) null");
-        terasTypar1.Add("DonationDate datetime null");
-        terasTypar1.Add("Pulse int null");
-        terasTypar1.Add("Temperature float null");
-        terasTypar1.Add("Weight float null");
-        terasTypar1.Add("Height float null");
-        terasTypar1.Add("BloodPressure float null");
-        terasTypar1.Add("UnitNo char(10) null");
-        terasTypar1.Add("isAccepted int null");
-        terasTypar1.Add("RQty float null");
-        terasTypar1.Add("OtherChemQty float null");
-        terasTypar1.Add("RejectionReason memo null");
-        terasTypar1.Add("LabRemarks memo null");
-        terasTypar1.Add("HospitalName varchar(200) null");
-        terasTypar1.Add("HospitalNo int null");
-        terasTypar1.Add("CreateUser varchar(100) null");
-        terasTypar1.Add("CreateDate datetime null");
-        terasTypar1.Add("ModUser varchar(100) null");
-        terasTypar1.Add("ModDate datetime null");
-        Common.changeTableACCESS(terasTypar1, "Ap_DonationDetails", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) null");
+        columns.Add("DonarCode char(10) null");
+        columns.Add("DonationDate datetime null");
+        columns.Add("Pulse int null");
+        columns.Add("Temperature float null");
+        columns.Add("Weight float null");
+        columns.Add("Height float null");
+        columns.Add("BloodPressure float null");
+        columns.Add("UnitNo char(10) null");
+        columns.Add("isAccepted int null");
+        columns.Add("RQty float null");
+        columns.Add("OtherChemQty float null");
+        columns.Add("RejectionReason memo null");
+        columns.Add("LabRemarks memo null");
+        columns.Add("HospitalName varchar(200) null");
+        columns.Add("HospitalNo int null");
+        columns.Add("CreateUser varchar(100) null");
+        columns.Add("CreateDate datetime null");
+        columns.Add("ModUser varchar(100) null");
+        columns.Add("ModDate datetime null");
+        Common.changeTableACCESS(columns, "Ap_DonationDetails", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_DonarScreening()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("code char(10) primary key not null");
-        terasTypar1.Add("TestCode char(10) null");
-        terasTypar1.Add("DonationCode char(10) null");
-        terasTypar1.Add("Result varchar(100) null");
-        terasTypar1.Add("DoneBy varchar(100) null");
-        terasTypar1.Add("Date datetime null");
-        Common.changeTableACCESS(terasTypar1, "Ap_DonarScreening", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("code char(10) primary key not null");
+        columns.Add("TestCode char(10) null");
+        columns.Add("DonationCode char(10) null");
+        columns.Add("Result varchar(100) null");
+        columns.Add("DoneBy varchar(100) null");
+        columns.Add("Date datetime null");
+        Common.changeTableACCESS(columns, "Ap_DonarScreening", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_CompStock()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("unitNo char(10) null");
-        terasTypar1.Add("CompName varchar(50) null");
-        terasTypar1.Add("BLGroup varchar(100) null");
-        terasTypar1.Add("CollectionDate datetime null");
-        terasTypar1.Add("IDate datetime null");
-        terasTypar1.Add("ExpiryDate datetime null");
-        terasTypar1.Add("Qty float null");
-        terasTypar1.Add("CompDate datetime null");
-        terasTypar1.Add("TC char(2) null");
-        Common.changeTableACCESS(terasTypar1, "Ap_CompStock", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("unitNo char(10) null");
+        columns.Add("CompName varchar(50) null");
+        columns.Add("BLGroup varchar(100) null");
+        columns.Add("CollectionDate datetime null");
+        columns.Add("IDate datetime null");
+        columns.Add("ExpiryDate datetime null");
+        columns.Add("Qty float null");
+        columns.Add("CompDate datetime null");
+        columns.Add("TC char(2) null");
+        Common.changeTableACCESS(columns, "Ap_CompStock", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_CompStockTR()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("stockcode char(10) null");
-        terasTypar1.Add("compcode char(10) null");
-        terasTypar1.Add("CompName varchar(50) null");
-        terasTypar1.Add("IDate datetime null");
-        terasTypar1.Add("ExpiryDate datetime null");
-        terasTypar1.Add("Qty float null");
-        terasTypar1.Add("RI integer null");
-        Common.changeTableACCESS(terasTypar1, "Ap_CompStockTR", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("stockcode char(10) null");
+        columns.Add("compcode char(10) null");
+        columns.Add("CompName varchar(50) null");
+        columns.Add("IDate datetime null");
+        columns.Add("ExpiryDate datetime null");
+        columns.Add("Qty float null");
+        columns.Add("RI integer null");
+        Common.changeTableACCESS(columns, "Ap_CompStockTR", SQLconn);
         SQLconn.Close();
     }
     public static void createTableinAP()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("BLGROUP varchar(100) null");
-        Common.changeTableACCESS(terasTypar1, "PATIENT", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("BLGROUP varchar(100) null");
+        Common.changeTableACCESS(columns, "PATIENT", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_BloodRequest()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("PatNo char(10) null");
-        terasTypar1.Add("RequestDate datetime null");
-        terasTypar1.Add("DonarNo char(10) null");
-        terasTypar1.Add("RequireDate datetime null");
-        terasTypar1.Add("RequireComponent varchar(100) null");
-        terasTypar1.Add("ReqQty float null");
-        terasTypar1.Add("QtyinUnit float null");
-        terasTypar1.Add("EncodeBy varchar(100) null");
-        terasTypar1.Add("EncodeDate datetime");
-        terasTypar1.Add("ChangeBy varchar(100) null");
-        terasTypar1.Add("ChangeDate datetime null");
-        Common.changeTableACCESS(terasTypar1, "Ap_BloodRequest", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("PatNo char(10) null");
+        columns.Add("RequestDate datetime null");
+        columns.Add("DonarNo char(10) null");
+        columns.Add("RequireDate datetime null");
+        columns.Add("RequireComponent varchar(100) null");
+        columns.Add("ReqQty float null");
+        columns.Add("QtyinUnit float null");
+        columns.Add("EncodeBy varchar(100) null");
+        columns.Add("EncodeDate datetime");
+        columns.Add("ChangeBy varchar(100) null");
+        columns.Add("ChangeDate datetime null");
+        Common.changeTableACCESS(columns, "Ap_BloodRequest", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_CrossMatch()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("ReqNo char(10) null");
-        terasTypar1.Add("MatchDate datetime null");
-        terasTypar1.Add("MatchBy varchar(100) null");
-        terasTypar1.Add("UnitNo char(10) null");
-        terasTypar1.Add("BLGroup varchar(100) null");
-        terasTypar1.Add("RequireComponent varchar(100) null");
-        terasTypar1.Add("ReqQty float null");
-        terasTypar1.Add("QtyinUnit float null");
-        terasTypar1.Add("isAccept int null");
-        terasTypar1.Add("EncodeBy varchar(100) null");
-        terasTypar1.Add("EncodeDate datetime");
-        terasTypar1.Add("ChangeBy varchar(100) null");
-        terasTypar1.Add("ChangeDate datetime null");
-        Common.changeTableACCESS(terasTypar1, "AP_CrossMatch", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("ReqNo char(10) null");
+        columns.Add("MatchDate datetime null");
+        columns.Add("MatchBy varchar(100) null");
+        columns.Add("UnitNo char(10) null");
+        columns.Add("BLGroup varchar(100) null");
+        columns.Add("RequireComponent varchar(100) null");
+        columns.Add("ReqQty float null");
+        columns.Add("QtyinUnit float null");
+        columns.Add("isAccept int null");
+        columns.Add("EncodeBy varchar(100) null");
+        columns.Add("EncodeDate datetime");
+        columns.Add("ChangeBy varchar(100) null");
+        columns.Add("ChangeDate datetime null");
+        Common.changeTableACCESS(columns, "AP_CrossMatch", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_CrossMatchTr()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("MatchCode char(10) null");
-        terasTypar1.Add("TestCode char(10) null");
-        terasTypar1.Add("StockUnit varchar(50) null");
-        terasTypar1.Add("Compatible int null");
-        terasTypar1.Add("TestDetails varchar(100) null");
-        Common.changeTableACCESS(terasTypar1, "AP_CrossMatchTr", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("MatchCode char(10) null");
+        columns.Add("TestCode char(10) null");
+        columns.Add("StockUnit varchar(50) null");
+        columns.Add("Compatible int null");
+        columns.Add("TestDetails varchar(100) null");
+        Common.changeTableACCESS(columns, "AP_CrossMatchTr", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_CrossMatchTest()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("TestName varchar(100) null");
-        terasTypar1.Add("AcceptQty char(20) null");
-        terasTypar1.Add("RejectQty varchar(100) null");
-        terasTypar1.Add("EncodeBy varchar(100) null");
-        terasTypar1.Add("EncodeDate datetime");
-        terasTypar1.Add("ChangeBy varchar(100) null");
-        terasTypar1.Add("ChangeDate datetime null");
-        Common.changeTableACCESS(terasTypar1, "AP_CrossMatchTest", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("TestName varchar(100) null");
+        columns.Add("AcceptQty char(20) null");
+        columns.Add("RejectQty varchar(100) null");
+        columns.Add("EncodeBy varchar(100) null");
+        columns.Add("EncodeDate datetime");
+        columns.Add("ChangeBy varchar(100) null");
+        columns.Add("ChangeDate datetime null");
+        Common.changeTableACCESS(columns, "AP_CrossMatchTest", SQLconn);
         SQLconn.Close();
     }
     public static void createAP_IssueBlood()
     {
         DbConnection SQLconn = Common.GetConnection("conn");
-        ArrayList terasTypar1 = new ArrayList();
-        terasTypar1 = new ArrayList();
-        terasTypar1.Add("Code char(10) primary key");
-        terasTypar1.Add("RequestNo char(10) null");
-        terasTypar1.Add("CrossNo char(10) null");
-        terasTypar1.Add("DonationNo char(10) null");
-        terasTypar1.Add("IssueDate datetime null");
-        terasTypar1.Add("issueUnit int null");
-        terasTypar1.Add("IssueQty float null");
-        Common.changeTableACCESS(terasTypar1, "AP_IssueBlood", SQLconn);
+        ArrayList columns = new ArrayList();
+        columns.Add("Code char(10) primary key");
+        columns.Add("RequestNo char(10) null");
+        columns.Add("CrossNo char(10) null");
+        columns.Add("DonationNo char(10) null");
+        columns.Add("IssueDate datetime null");
+        columns.Add("issueUnit int null");
+        columns.Add("IssueQty float null");
+        Common.changeTableACCESS(columns, "AP_IssueBlood", SQLconn);
         SQLconn.Close();
     }
     public static void createDefaultBloodComp()
@@ -372,8 +354,7 @@ public class clsCreateTables
                 ColumnDataCollection Record = new ColumnDataCollection();
                 try
                 {
-                    string d = "WHOLEBLOOD";
-                    Record.Add("Code", d);
+                    Record.Add("Code", "WHOLEBLOOD");
                     Record.Add("name", "Whole Blood");
                     Record.Add("Defaultqty", 0);
                     Record.Add("notinuse", 0);
