@@ -145,12 +145,12 @@ namespace BloodBank
         protected void ValidateResult()
         {
             int rowno = 1;
-            Control con = PnlScreening.FindControl("tblScreening");
-            Control con1 = con.FindControl("row" + rowno);
-            Control con2 = con1.FindControl("cell" + rowno + "2");
-            Control con3 = con2.Controls[0];
+            Control screeningTable = PnlScreening.FindControl("tblScreening");
+            Control row = screeningTable.FindControl("row" + rowno);
+            Control cell = row.FindControl("cell" + rowno + "2");
+            Control cellControl = cell.Controls[0];
 
-            string result = Common.MyCStr(((TextBox)con3).Text);
+            string result = Common.MyCStr(((TextBox)cellControl).Text);
             ScriptManager.RegisterStartupScript(this.Page, this.Page.GetType(), "", "JavaScript:alert(" + HttpUtility.JavaScriptStringEncode(result, true) + ");", true);
         }
         protected void btnSave_Click(object sender, EventArgs e)
@@ -335,7 +335,7 @@ namespace BloodBank
                     CheckBox objno = (CheckBox)tbl.Rows[i + 1].FindControl("chkno" + i);
                     HiddenField hid = (HiddenField)tbl.Rows[i + 1].FindControl("Qcode" + i);
 
-                    nq.code= hid.Value.ToString();
+                    nq.code= hid.Value;
 
                     if (objyes.Checked == true)
                     {
@@ -393,7 +393,7 @@ namespace BloodBank
 
                 ht.Add("dob", Common.MyCDate(txtDOB.Text, "dd/MMM/yyyy"));
                 ht.Add("age", Common.MycInt(txtAge.Text));
-                ht.Add("sex", Common.MyCStr(DrpSex.SelectedValue.ToString()));
+                ht.Add("sex", Common.MyCStr(DrpSex.SelectedValue));
                 ht.Add("height", Common.MyCDbl(txtheightValue.Text));
                 ht.Add("weight", Common.MyCDbl(txtweightValue.Text));
                 ht.Add("bloodgroup", Common.MyCStr(txtBLGroup.SelectedValue));
@@ -473,7 +473,7 @@ namespace BloodBank
                 {
                     isaccepted = 1;
                 }
-                ht.Add("isaccepted", Common.MycInt(isaccepted));
+                ht.Add("isaccepted", isaccepted);
                 ht.Add("rqty", Common.MyCDbl(txtRecvQty.Text));
                 ht.Add("otherchemqty", Common.MyCDbl(txtOtherChemQty0.Text));
                 ht.Add("rejectionreason", Common.MyCStr(txtReason.Text));
@@ -534,11 +534,11 @@ namespace BloodBank
                 }
 
 
-                Control con = PnlScreening.FindControl("tblScreening");
+                Control screeningTable = PnlScreening.FindControl("tblScreening");
                 for (int i = 0; i < rows; i++)
                 {
                     ht = new ColumnDataCollection();
-                    Control con1 = con.FindControl("row" + i);
+                    Control row = screeningTable.FindControl("row" + i);
 
                     DSTcode = Common.incval(DSTcode);
                     ht.Add("code", DSTcode);
@@ -548,15 +548,15 @@ namespace BloodBank
                     double result = 0;
                     for (int j = 0; j < 4; )
                     {
-                        Control con2 = con1.FindControl("cell" + i + j);
-                        foreach (Control con3 in con2.Controls)
+                        Control cell = row.FindControl("cell" + i + j);
+                        foreach (Control cellControl in cell.Controls)
                         {
-                            if (con3.GetType() == typeof(Label))
+                            if (cellControl.GetType() == typeof(Label))
                             {
                                 if (j == 0)
                                 {
 
-                                    testcode = Common.MyCStr(((Label)con3).Text);
+                                    testcode = Common.MyCStr(((Label)cellControl).Text);
                                     ht.Add("testcode", testcode);
                                     j = j + 1;
                                 }
@@ -565,17 +565,17 @@ namespace BloodBank
                                     j = j + 1;
                                 }
                             }
-                            else if (con3.GetType() == typeof(TextBox))
+                            else if (cellControl.GetType() == typeof(TextBox))
                             {
                                 if (j == 2)
                                 {
-                                    result = Common.MyCDbl(((TextBox)con3).Text);
-                                    ht.Add("result", Common.MyCStr(((TextBox)con3).Text));
+                                    result = Common.MyCDbl(((TextBox)cellControl).Text);
+                                    ht.Add("result", Common.MyCStr(((TextBox)cellControl).Text));
                                     j = j + 1;
                                 }
                                 else if (j == 3)
                                 {
-                                    string doneby = Common.MyCStr(((TextBox)con3).Text);
+                                    string doneby = Common.MyCStr(((TextBox)cellControl).Text);
                                     if (doneby.Length > 0) ht.Add("doneby", doneby);
                                     else ht.Add("doneby", Common.MyCStr(Session["user"]));
                                     j = j + 1;

@@ -48,8 +48,7 @@ public class TableOperation
             }
 
             //Execute query and fill the table
-            DataTable dt = Common.GetTable(qry, tableName, (DbConnection)dbcon, null);
-            return dt;
+            return Common.GetTable(qry, tableName, dbcon, null);
         }
         catch (Exception ex)
         {

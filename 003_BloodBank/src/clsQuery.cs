@@ -108,7 +108,7 @@ namespace BloodBank
                             + "left outer join ap_donationDetails on ap_donationDetails.donarcode=ap_donarinfo.code "
                             + "left outer join ap_BloodGroupMast on ap_BloodGroupMast.code=ap_donarinfo.bloodgroup "
                             + "left outer join ap_DonarTypMast on ap_DonarTypMast.code=ap_donarinfo.type ";
-                if (fromDate.ToString().Length > 0)
+                if (fromDate.Length > 0)
                 {
                     str = str + "where ap_donationDetails.donationdate>='" + TelreTor.Common.MyCDate(fromDate, "dd/MMM/yyyy 00:00").ToString("dd/MMM/yyyy") + "' and ap_donationDetails.donationdate<='" + TelreTor.Common.MyCDate(toDate, "dd/MMM/yyyy 23:59").ToString("dd/MMM/yyyy HH:mm") + "'";
                 }

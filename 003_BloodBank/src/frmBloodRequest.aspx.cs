@@ -69,7 +69,7 @@ namespace BloodBank
             string code = "";
             DbConnection con = null;
 
-            ColumnDataCollection S = new ColumnDataCollection();
+            ColumnDataCollection request = new ColumnDataCollection();
             try
             {
                 con = Common.GetConnection("conn");
@@ -84,26 +84,26 @@ namespace BloodBank
                     code = "BLR0000001";
                 }
 
-                S.Add("PatNo", Common.MyCStr(txtIPDNo.Text));
-                S.Add("RequestDate", Common.MyCDate(txtRequestDate.Text, "dd/MMM/yyyy"));
-                S.Add("RequireDate", Common.MyCDate(txtRequiredate.Text, "dd/MMM/yyyy"));
-                S.Add("RequireComponent", Common.MyCStr(drpReqComp.SelectedValue.ToString()));
-                S.Add("ReqQty", Common.MyCDbl(txtReqQty.Text));
-                S.Add("QtyinUnit", Common.MyCDbl(txtNoOfUnit.Text));
+                request.Add("PatNo", Common.MyCStr(txtIPDNo.Text));
+                request.Add("RequestDate", Common.MyCDate(txtRequestDate.Text, "dd/MMM/yyyy"));
+                request.Add("RequireDate", Common.MyCDate(txtRequiredate.Text, "dd/MMM/yyyy"));
+                request.Add("RequireComponent", Common.MyCStr(drpReqComp.SelectedValue));
+                request.Add("ReqQty", Common.MyCDbl(txtReqQty.Text));
+                request.Add("QtyinUnit", Common.MyCDbl(txtNoOfUnit.Text));
 
                 if (Common.MyCStr(txtRequestNo.Text).Trim().Length > 0)
                 {
-                    S.Add("ChangeBy", Common.MyCStr(Session["user"]));
-                    S.Add("ChangeDate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
-                    Common.UpdateTable("Ap_BloodRequest", S, PridalinUpdateTableType.Update, "code='" + Common.MyCStr(txtRequestNo.Text).Replace("'", "''") + "'", con, (DbTransaction)null);
+                    request.Add("ChangeBy", Common.MyCStr(Session["user"]));
+                    request.Add("ChangeDate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
+                    Common.UpdateTable("Ap_BloodRequest", request, PridalinUpdateTableType.Update, "code='" + Common.MyCStr(txtRequestNo.Text).Replace("'", "''") + "'", con, null);
                 }
                 else
                 {
                     txtRequestNo.Text = code;
-                    S.Add("Code", code);
-                    S.Add("EncodeBy", Common.MyCStr(Session["user"]));
-                    S.Add("EncodeDate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
-                    Common.UpdateTable("Ap_BloodRequest", S, PridalinUpdateTableType.Insert, "", con, (DbTransaction)null);
+                    request.Add("Code", code);
+                    request.Add("EncodeBy", Common.MyCStr(Session["user"]));
+                    request.Add("EncodeDate", Common.MyCDate(DateTime.Now).ToString("dd/MMM/yyyy"));
+                    Common.UpdateTable("Ap_BloodRequest", request, PridalinUpdateTableType.Insert, "", con, null);
                 }
 
                 return true;

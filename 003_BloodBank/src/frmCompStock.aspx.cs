@@ -33,8 +33,8 @@ namespace BloodBank
             txtCompDate.Text = Common.MyCDate(DateTime.Now, "dd/MMM/yyyy").ToString("dd/MMM/yyyy");
             ClientScriptManager cs = this.Page.ClientScript;
             string cbReference = cs.GetCallbackEventReference(this, "arg", "ReceiveServerData", "null");
-            String test = "function CallServer(arg, context) {" + cbReference + "; }";
-            cs.RegisterClientScriptBlock(this.GetType(), "CallServer", test, true);
+            String callbackScript = "function CallServer(arg, context) {" + cbReference + "; }";
+            cs.RegisterClientScriptBlock(this.GetType(), "CallServer", callbackScript, true);
         }
 
         public string GetCallbackResult()
@@ -178,33 +178,32 @@ namespace BloodBank
 
         protected void AddNewRow()
         {
-            Control c1Table = panelCompDetail.FindControl("ItemTable");
-            Table objT1Abled = (Table)c1Table;
-            int rows = objT1Abled.Rows.Count;
+            Table itemTable = (Table)panelCompDetail.FindControl("ItemTable");
+            int rows = itemTable.Rows.Count;
             TableRow tbRow = new TableRow();
             TableCell cell = new TableCell();
             System.Web.UI.HtmlControls.HtmlSelect selBlComp = new System.Web.UI.HtmlControls.HtmlSelect();
             selBlComp.ID = "selBlComp" + rows;
             selBlComp.Name = selBlComp.ID;
             cell.Attributes.Add("style", "width:55%");
-            cell.Controls.Add(selBlComp as Control);
+            cell.Controls.Add(selBlComp);
             TableCell cell1 = new TableCell();
             System.Web.UI.HtmlControls.HtmlInputText txtExpDate = new System.Web.UI.HtmlControls.HtmlInputText();
             txtExpDate.ID = "expiryDate" + rows;
             txtExpDate.Attributes.Add("focus", "showCalender('expiryDate' + rowCount)");
             cell1.Attributes.Add("style", "width:25%");
             cell1.Attributes.Add("style", "align:center");
-            cell1.Controls.Add(txtExpDate as Control);
+            cell1.Controls.Add(txtExpDate);
             TableCell cell2 = new TableCell();
             System.Web.UI.HtmlControls.HtmlInputText txtQty = new System.Web.UI.HtmlControls.HtmlInputText();
             txtQty.ID = "Qty" + rows;
             cell2.Attributes.Add("style", "width:25%");
             cell2.Attributes.Add("align", "center");
-            cell2.Controls.Add(txtQty as Control);
+            cell2.Controls.Add(txtQty);
             tbRow.Cells.Add(cell);
             tbRow.Cells.Add(cell1);
             tbRow.Cells.Add(cell2);
-            objT1Abled.Rows.Add(tbRow);
+            itemTable.Rows.Add(tbRow);
         }
 
         protected void Save_Click(object sender, EventArgs e)
@@ -363,7 +362,7 @@ namespace BloodBank
             panelCompDetail.Controls.Clear();
             panelCompDetail.ScrollBars = ScrollBars.Auto;
             rows = dt.Rows.Count; // No.of records 
-            int totlm_noc = dt.Columns.Count+1; // no. of columns
+            int columnCount = dt.Columns.Count+1; // no. of columns
             Table pTable1 = new Table();
             pTable1.Attributes.Add("style", "border: thin double #0099CC; width:100%; list-style-type: circle");
             pTable1.Attributes.Add("border", "1");
@@ -391,7 +390,7 @@ namespace BloodBank
             img.Src = "_assets/img/plus.jpg";
             img.Width = 20;
             img.Height = 20;
-            AddImage.Controls.Add(img as Control);
+            AddImage.Controls.Add(img);
             //Adding cells to row
             headerRow.Controls.Add(headCode);
             headerRow.Controls.Add(headComp);
@@ -405,7 +404,7 @@ namespace BloodBank
                 TableRow tbRow = new TableRow();
                 tbRow.ID = "row" + i;
                 //Cell
-                for (int j = 0; j < totlm_noc; j++)
+                for (int j = 0; j < columnCount; j++)
                 {
                     TableCell cell = new TableCell();
                     cell.ID = "cell" + i + j;
@@ -515,7 +514,7 @@ namespace BloodBank
             selBlComp.ID = "selBlComp1";
             cell.Attributes.Add("style", "width:55%");
             ScriptManager.RegisterStartupScript(Page, Page.GetType(), "", "JavaScript:loadCombo();", true);
-            cell.Controls.Add(selBlComp as Control);
+            cell.Controls.Add(selBlComp);
             //second cell
             TableCell cell1 = new TableCell();
             System.Web.UI.HtmlControls.HtmlInputText txtExpDate = new System.Web.UI.HtmlControls.HtmlInputText();
@@ -523,14 +522,14 @@ namespace BloodBank
             txtExpDate.Attributes.Add("focus", "showCalender('expiryDate' + rowCount)");
             cell1.Attributes.Add("style", "width:25%");
             cell1.Attributes.Add("style", "align:center");
-            cell1.Controls.Add(txtExpDate as Control);
+            cell1.Controls.Add(txtExpDate);
             TableCell cell2 = new TableCell();
             //third cell
             System.Web.UI.HtmlControls.HtmlInputText txtQty = new System.Web.UI.HtmlControls.HtmlInputText();
             txtQty.ID = "Qty1";
             cell2.Attributes.Add("style", "width:25%");
             cell2.Attributes.Add("align", "center");
-            cell2.Controls.Add(txtQty as Control);
+            cell2.Controls.Add(txtQty);
             //Adding cells to row
             tbRow.Cells.Add(cell);
             tbRow.Cells.Add(cell1);

@@ -137,7 +137,7 @@ namespace BloodBank
         {
             string code = "";
             DbConnection con = null;
-            ColumnDataCollection table1 = new ColumnDataCollection();
+            ColumnDataCollection crossMatch = new ColumnDataCollection();
             
             try
             {
@@ -152,28 +152,28 @@ namespace BloodBank
                 {
                     code = "CMC0000001";
                 }
-                table1.Add("Code", TelreTor.Common.MyCStr(code));
-                table1.Add("ReqNo", TelreTor.Common.MyCStr(txtReqNo.Text));
-                table1.Add("matchby", TelreTor.Common.MyCStr(txtcrossMatchBy.Text));
-                table1.Add("MatchDate", TelreTor.Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
-                table1.Add("UnitNo", TelreTor.Common.MyCStr(txtUnitNo.Text));
-                table1.Add("BLGroup", TelreTor.Common.MyCStr(blcode.Value));
-                table1.Add("RequireComponent", TelreTor.Common.MyCStr(compcode.Value));
-                table1.Add("ReqQty", TelreTor.Common.MyCDbl(txtReqQty.Text));
-                table1.Add("QtyinUnit", TelreTor.Common.MyCDbl(txtUnits.Text));
-                table1.Add("EncodeBy", TelreTor.Common.MyCStr(txtEncodeBy.Text));
-                table1.Add("EncodeDate", TelreTor.Common.MyCDate(txtEncodeDate.Text, "dd/MMM/yyyy"));
-                table1.Add("ChangeBy", TelreTor.Common.MyCStr(txtChangeBy.Text));
-                table1.Add("ChangeDate", TelreTor.Common.MyCStr(txtChangeDate.Text));
+                crossMatch.Add("Code", TelreTor.Common.MyCStr(code));
+                crossMatch.Add("ReqNo", TelreTor.Common.MyCStr(txtReqNo.Text));
+                crossMatch.Add("matchby", TelreTor.Common.MyCStr(txtcrossMatchBy.Text));
+                crossMatch.Add("MatchDate", TelreTor.Common.MyCDate(DateTime.Now, "dd/MMM/yyyy"));
+                crossMatch.Add("UnitNo", TelreTor.Common.MyCStr(txtUnitNo.Text));
+                crossMatch.Add("BLGroup", TelreTor.Common.MyCStr(blcode.Value));
+                crossMatch.Add("RequireComponent", TelreTor.Common.MyCStr(compcode.Value));
+                crossMatch.Add("ReqQty", TelreTor.Common.MyCDbl(txtReqQty.Text));
+                crossMatch.Add("QtyinUnit", TelreTor.Common.MyCDbl(txtUnits.Text));
+                crossMatch.Add("EncodeBy", TelreTor.Common.MyCStr(txtEncodeBy.Text));
+                crossMatch.Add("EncodeDate", TelreTor.Common.MyCDate(txtEncodeDate.Text, "dd/MMM/yyyy"));
+                crossMatch.Add("ChangeBy", TelreTor.Common.MyCStr(txtChangeBy.Text));
+                crossMatch.Add("ChangeDate", TelreTor.Common.MyCStr(txtChangeDate.Text));
                 if (rdoAccepted.Checked == true)
                 {
-                    table1.Add("isAccept", 1);
+                    crossMatch.Add("isAccept", 1);
                 }
                 else
                 {
-                    table1.Add("isAccept", 0);
+                    crossMatch.Add("isAccept", 0);
                 }
-                TelreTor.Common.UpdateTable("AP_CrossMatch", table1, PridalinUpdateTableType.Insert, "", con);
+                TelreTor.Common.UpdateTable("AP_CrossMatch", crossMatch, PridalinUpdateTableType.Insert, "", con);
             
                 return true;
             }

@@ -111,20 +111,20 @@ namespace BloodBank
                 data.Add("TC", "CI");
                 Common.UpdateTable("Ap_CompStock", data, PridalinUpdateTableType.Insert, "", thisConnection, trans);
 
-                string ix = "";
+                string trCode = "";
                 data = new ColumnDataCollection();
                 mtable = TableOperation.getTable("Ap_CompStockTR", "", "max(code) as code", "");
                 if (mtable != null && mtable.Rows.Count > 0 && Common.MyLen(mtable.Rows[0]["code"]) > 0)
                 {
-                    ix = Common.MyCStr(mtable.Rows[0]["code"]);
+                    trCode = Common.MyCStr(mtable.Rows[0]["code"]);
                 }
                 else
                 {
-                    ix = "CSD0000000";
+                    trCode = "CSD0000000";
                 }
-                ix = Common.incval(ix);
+                trCode = Common.incval(trCode);
 
-                data.Add("code", ix);
+                data.Add("code", trCode);
                 data.Add("stockcode", stockcode);
                 data.Add("compcode", Common.MyCStr(compCode.Value));
                 data.Add("compname", Common.MyCStr(txtReqComp.Text));

@@ -158,12 +158,11 @@ namespace BloodBank
 
         protected void getpatientinfo(string code)
         {
-            string str = "";
-            str = "select bills.patno,patient.name,patient.sex,patient.age,patient.blgroup,consmast.name as refferBy,bills.LastRoom" +
+            string qry = "select bills.patno,patient.name,patient.sex,patient.age,patient.blgroup,consmast.name as refferBy,bills.LastRoom" +
                " from Bills left outer join " +
                " patient on bills.pcode=patient.code left outer join consmast on consmast.code=bills.consinch" +
                " where BILLS.PATNO='" + escapeQuote(code) + "'";
-            DataTable dt = TableOperation.getTableByQuery(str);
+            DataTable dt = TableOperation.getTableByQuery(qry);
             dt = checkNull(dt);
             if (dt != null)
             {
