@@ -125,9 +125,8 @@ namespace TelreTor
         {
             foreach (object obj in this.objReport.collFooter)
             {
-                System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
                 System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
-                Rectangle empty = Rectangle.Empty;
+                Rectangle lineRect = Rectangle.Empty;
 
                 SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
 
@@ -140,8 +139,8 @@ namespace TelreTor
                     if (!(obj is string))
                         continue;
                     string s = Common.MyCStr(obj);
-                    empty = this.PrintColumnData("", s, this.FooterFont, (Brush)this.FooterBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
-                    this.top += empty.Height + 1;
+                    lineRect = this.PrintColumnData("", s, this.FooterFont, this.FooterBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
+                    this.top += lineRect.Height + 1;
                 }
             }
         }
@@ -150,9 +149,8 @@ namespace TelreTor
         {
             foreach (object obj in this.objReport.collHeader)
             {
-                System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
                 System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
-                Rectangle empty = Rectangle.Empty;
+                Rectangle lineRect = Rectangle.Empty;
 
                 SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
                 if (obj is ArrayList)
@@ -164,8 +162,8 @@ namespace TelreTor
                     if (!(obj is string))
                         continue;
                     string s = Common.MyCStr(obj);
-                    empty = this.PrintColumnData("", s, this.HeaderFont, (Brush)this.HeaderBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
-                    this.top += empty.Height + 1;
+                    lineRect = this.PrintColumnData("", s, this.HeaderFont, this.HeaderBrush, tmpsz, this.MarginBound.Left, Common.MyLen(s), stringAlignment, false);
+                    this.top += lineRect.Height + 1;
                 }
             }
         }
@@ -175,7 +173,7 @@ namespace TelreTor
             SizeF stringsize = new System.Drawing.SizeF((float)this.MarginBound.Width, this.GroupFont.GetHeight(graphics));
             SizeF sizeF = graphics.MeasureString(data, this.GroupFont, stringsize);
             System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
-            this.graphics.DrawString(data, this.GroupFont, (Brush)this.GroupBrush, new RectangleF((float)this.MarginBound.Left, (float)this.top, stringsize.Width, sizeF.Height), strFormat);
+            this.graphics.DrawString(data, this.GroupFont, this.GroupBrush, new RectangleF((float)this.MarginBound.Left, (float)this.top, stringsize.Width, sizeF.Height), strFormat);
             this.top = this.top + (int)sizeF.Height + 1;
             this.graphics.DrawLine(new Pen(this.GroupBrush, 1f), (float)this.MarginBound.Left, (float)this.top, (float)this.MarginBound.Right, (float)this.top);
             this.top = this.top + 2;
@@ -353,58 +351,55 @@ namespace TelreTor
         {
            
             this.pageNo = this.pageNo + 1;
-            string s1 = "Page : " + Common.MyCStr(this.pageNo);
-            string s2 = "";
-            string s3 = Common.GetPrintDate(DateTime.Now);
+            string pageText = "Page : " + Common.MyCStr(this.pageNo);
+            string emptyText = "";
+            string printDate = Common.GetPrintDate(DateTime.Now);
 
-            int a1 = Common.MyLen(s1 + ", " + s2);
+            int a1 = Common.MyLen(pageText + ", " + emptyText);
             int a2 = 0;
-            int a3 = Common.MyLen(s3);
+            int a3 = Common.MyLen(printDate);
             int val1 = System.Math.Max(a1, a2);
-            int val2 = System.Math.Max(val1, a3);
+            int infoLength = System.Math.Max(val1, a3);
 
-            int fntW = (int)(this.DetailFont.SizeInPoints * (float)val2);
+            int fntW = (int)(this.DetailFont.SizeInPoints * (float)infoLength);
             int left = this.MarginBound.Right - fntW;
 
             clsTuning objTuning = new clsTuning();
             objTuning.GetCompanyInfo();
             
-            string s4 = TelreTor.clsCompanyInfo.companyName;
-            string s5 = TelreTor.clsCompanyInfo.companyAddress1;
-            string s6 = TelreTor.clsCompanyInfo.companyAddress2;
-            string s7 = TelreTor.clsCompanyInfo.companyAddress3;
-            string s8 = Common.MyCStr(objReport.collHeadSet.Count);
+            string companyName = TelreTor.clsCompanyInfo.companyName;
+            string companyAddress1 = TelreTor.clsCompanyInfo.companyAddress1;
+            string companyAddress2 = TelreTor.clsCompanyInfo.companyAddress2;
+            string companyAddress3 = TelreTor.clsCompanyInfo.companyAddress3;
 
-            System.Drawing.StringFormat strFormat1 = new System.Drawing.StringFormat();
             System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
-            Rectangle empty = Rectangle.Empty;
+            Rectangle lineRect = Rectangle.Empty;
 
             SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
-            string data = s4;
-            empty = this.PrintColumnData("", data, this.CompanyNameFont, (Brush)this.CompanyNameBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
-            this.top = this.top + empty.Height + 1;
-            data = s5;
-            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
-            data = s1;
-            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
-            this.top = this.top + empty.Height + 3;
-            data = s6;
-            Rectangle address2 = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
-            data = s2;
-            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
+            string data = companyName;
+            lineRect = this.PrintColumnData("", data, this.CompanyNameFont, this.CompanyNameBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            this.top = this.top + lineRect.Height + 1;
+            data = companyAddress1;
+            lineRect = this.PrintColumnData("", data, this.CompanyAddressFont, this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = pageText;
+            lineRect = this.PrintColumnData("", data, this.DetailFont, this.DetailBrush, left, infoLength, false, false);
+            this.top = this.top + lineRect.Height + 3;
+            data = companyAddress2;
+            Rectangle address2 = this.PrintColumnData("", data, this.CompanyAddressFont, this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = emptyText;
+            lineRect = this.PrintColumnData("", data, this.DetailFont, this.DetailBrush, left, infoLength, false, false);
             this.top = this.top + address2.Height + 1;
-            data = s7;
-            empty = this.PrintColumnData("", data, this.CompanyAddressFont, (Brush)this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
-            data = s3;
-            empty = this.PrintColumnData("", data, this.DetailFont, (Brush)this.DetailBrush, left, val2, false, false);
-            this.top = this.top + empty.Height + 1;
-            System.Drawing.StringFormat strFormat2 = new System.Drawing.StringFormat();
+            data = companyAddress3;
+            lineRect = this.PrintColumnData("", data, this.CompanyAddressFont, this.CompanyAddressBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
+            data = printDate;
+            lineRect = this.PrintColumnData("", data, this.DetailFont, this.DetailBrush, left, infoLength, false, false);
+            this.top = this.top + lineRect.Height + 1;
             System.Drawing.StringAlignment stringAlignment1 = System.Drawing.StringAlignment.Center;
-            empty = Rectangle.Empty;
+            lineRect = Rectangle.Empty;
             SizeF tmpsz1 = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
             data = objReport.Caption;
-            empty = this.PrintColumnData("", data, new System.Drawing.Font("Arial", 10.0f, FontStyle.Bold), (Brush)new SolidBrush(Color.Black), tmpsz1, this.MarginBound.Left, Common.MyLen(data), stringAlignment1, false);
-            this.top = this.top + empty.Height + 3;
+            lineRect = this.PrintColumnData("", data, new System.Drawing.Font("Arial", 10.0f, FontStyle.Bold), new SolidBrush(Color.Black), tmpsz1, this.MarginBound.Left, Common.MyLen(data), stringAlignment1, false);
+            this.top = this.top + lineRect.Height + 3;
         }
 
         public bool Print()
@@ -422,50 +417,50 @@ namespace TelreTor
             setSumColl();
 
             this.PrintColumnHeader();
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
+            string prevGroup1 = "";
+            string prevGroup2 = "";
+            string prevGroup3 = "";
+            string prevGroup4 = "";
             foreach (clsPridalinReportSetting pridalinReportSetting in objReport.collHeadSet)
             {
                 if (pridalinReportSetting.MergeColumn)
                     this.collMergeCollection[pridalinReportSetting.fieldName.ToUpper()] = "";
             }
-            bool flag1;
+            bool printDummy;
             while (this.rowNum < this.objReport.tb.Rows.Count)
             {
                 this.top = this.top + (int)this.DetailFont.GetHeight(graphics);
-                this.PrintGroupHeader(str1, str2, str3, str4);
+                this.PrintGroupHeader(prevGroup1, prevGroup2, prevGroup3, prevGroup4);
                 if (Common.MyLen(this.objReport.GroupField1) > 0)
-                    str1 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField1].ToString();
+                    prevGroup1 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField1].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField2) > 0)
-                    str2 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField2].ToString();
+                    prevGroup2 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField2].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField3) > 0)
-                    str3 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField3].ToString();
+                    prevGroup3 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField3].ToString();
 
                 if (Common.MyLen(this.objReport.GroupField4) > 0)
-                    str4 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField4].ToString();
+                    prevGroup4 = this.objReport.tb.Rows[this.rowNum][this.objReport.GroupField4].ToString();
 
-                flag1 = true;
-                while (this.GroupCondition(str1, str2, str3, str4))
+                printDummy = true;
+                while (this.GroupCondition(prevGroup1, prevGroup2, prevGroup3, prevGroup4))
                 {
-                    flag1 = true;
+                    printDummy = true;
                     this.prevRowNum = this.rowNum;
                     DataRow row = this.objReport.tb.Rows[this.rowNum];
-                    Rectangle empty = Rectangle.Empty;
-                    int minValue = this.top;
-                    for (int index1 = 1; index1 <= 2; ++index1)
+                    Rectangle rowRect = Rectangle.Empty;
+                    int rowTop = this.top;
+                    for (int pass = 1; pass <= 2; ++pass)
                     {
                         Rectangle rect = new Rectangle(this.MarginBound.Left, this.top, 0, 0);
-                        Rectangle rectangle = Rectangle.Empty;
-                        int num1 = 0;
-                        int index2 = 0;
-                        while (num1 < this.objReport.collHeadSet.Count)
+                        Rectangle stackRect = Rectangle.Empty;
+                        int settingIndex = 0;
+                        int columnPosition = 0;
+                        while (settingIndex < this.objReport.collHeadSet.Count)
                         {
-                            clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[num1];
-                            while (num1 < this.objReport.collHeadSet.Count && index2 == hSet.ColumnPosition)
+                            clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
+                            while (settingIndex < this.objReport.collHeadSet.Count && columnPosition == hSet.ColumnPosition)
                             {
                                 string data = Common.MyCStr(row[hSet.fieldName]);
                                 bool alignRight = false;
@@ -484,42 +479,42 @@ namespace TelreTor
                                 }
                                 else if (dataBaseType == DataBaseType.dbDate)
                                     data = Common.GetPrintDate(Common.MyCDate(data));
-                                if (hSet.showTotal && !flag1)
+                                if (hSet.showTotal && !printDummy)
                                     this.SumValue(hSet.fieldName);
-                                if (hSet.MergeColumn && !flag1)
+                                if (hSet.MergeColumn && !printDummy)
                                 {
-                                    string str5 = data;
-                                    if (string.Compare(Common.MyCStr((object)this.collMergeCollection[hSet.fieldName.ToUpper()]), data) == 0)
+                                    string cellValue = data;
+                                    if (string.Compare(Common.MyCStr(this.collMergeCollection[hSet.fieldName.ToUpper()]), data) == 0)
                                         data = "";
-                                    this.collMergeCollection[hSet.fieldName.ToUpper()] = str5;
+                                    this.collMergeCollection[hSet.fieldName.ToUpper()] = cellValue;
                                 }
-                                rect = this.PrintColumnData(hSet.fieldName, data, this.DetailFont,(Brush) this.DetailBrush, 0, 0, alignRight, flag1);
-                                rectangle.Height = rectangle.Height + rect.Height;
-                                ++num1;
-                                if (num1 >= this.objReport.collHeadSet.Count)
+                                rect = this.PrintColumnData(hSet.fieldName, data, this.DetailFont, this.DetailBrush, 0, 0, alignRight, printDummy);
+                                stackRect.Height = stackRect.Height + rect.Height;
+                                ++settingIndex;
+                                if (settingIndex >= this.objReport.collHeadSet.Count)
                                     break;
-                                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[num1];
+                                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
                                 this.top = this.top + rect.Height;
                             }
-                            ++index2;
-                            this.top = minValue;
+                            ++columnPosition;
+                            this.top = rowTop;
                             ++this.top;
-                            empty.Height = System.Math.Max(rectangle.Height, empty.Height);
-                            rectangle = Rectangle.Empty;
+                            rowRect.Height = System.Math.Max(stackRect.Height, rowRect.Height);
+                            stackRect = Rectangle.Empty;
                         }
-                        if (flag1)
+                        if (printDummy)
                         {
-                            this.top = this.top + empty.Height;
-                            empty = Rectangle.Empty;
+                            this.top = this.top + rowRect.Height;
+                            rowRect = Rectangle.Empty;
                             if (this.ShowHorizontalLine)
                                 this.top = this.top + 4;
                         }
                         if (this.top > this.MarginBound.Bottom)
                             throw new Exception("New Page");
-                        flag1 = (!flag1);
-                        this.top = minValue;
+                        printDummy = (!printDummy);
+                        this.top = rowTop;
                     }
-                    this.top = this.top + empty.Height + 1;
+                    this.top = this.top + rowRect.Height + 1;
                    
                         ++this.rowNum;
 
@@ -542,7 +537,7 @@ namespace TelreTor
                     {
                         this.graphics.DrawLine(new Pen(Color.Black), this.MarginBound.Left, this.top, this.MarginBound.Right, this.top);
                         ++this.top;
-                        this.PrintGroupFooter("", str2, str3, str4);
+                        this.PrintGroupFooter("", prevGroup2, prevGroup3, prevGroup4);
                     }
                     ++this.rowNum;
                     break;
@@ -551,7 +546,7 @@ namespace TelreTor
                     throw new Exception("New Page");
                 this.graphics.DrawLine(new Pen(Color.Black), this.MarginBound.Left, this.top, this.MarginBound.Right, this.top);
                 ++this.top;
-                this.PrintGroupFooter(str1, str2, str3, str4);
+                this.PrintGroupFooter(prevGroup1, prevGroup2, prevGroup3, prevGroup4);
                 if (this.MarginBound.Bottom < this.top && this.RecordNumber < this.NumberOfRecords - 1)
                     throw new Exception("New Page");
                 
@@ -617,27 +612,27 @@ namespace TelreTor
         public void PrintColumnHeader()
         {
             int left = this.MarginBound.Left;
-            Rectangle empty1 = new Rectangle(left, this.top, 0, 0);
-            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
-            Rectangle rectangle = new Rectangle(0, 0, 0, 0);
+            Rectangle cellRect = new Rectangle(left, this.top, 0, 0);
+            Rectangle rowRect = new Rectangle(0, 0, 0, 0);
+            Rectangle stackRect = new Rectangle(0, 0, 0, 0);
             this.graphics.DrawLine(new Pen(Color.Black), new Point(this.MarginBound.Left, this.top), new Point(this.MarginBound.Right, this.top));
             ++this.top;
-            int top = this.top;
-            int num1 = 0;
-            int index1 = 0;
-            bool flag = false;
-            while (index1 < this.objReport.collHeadSet.Count)
+            int rowTop = this.top;
+            int columnPosition = 0;
+            int settingIndex = 0;
+            bool prevAlignRight = false;
+            while (settingIndex < this.objReport.collHeadSet.Count)
             {
-                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
 
                 if (this.ShowVerticalLine)
                     this.graphics.DrawLine(this.VerticalLinePen, new Point(left, this.MarginBound.Top), new Point(left, this.MarginBound.Bottom));
                 if (this.pageNo == 1)
                 {
-                    ArrayList arrayList = new ArrayList();
-                    int index2 = index1;
-                    int val1 = 0;
-                    while (index2 < this.objReport.collHeadSet.Count && (num1 == hSet.ColumnPosition))
+                    ArrayList stackFields = new ArrayList();
+                    int stackIndex = settingIndex;
+                    int maxWidth = 0;
+                    while (stackIndex < this.objReport.collHeadSet.Count && (columnPosition == hSet.ColumnPosition))
                     {
                         bool alignRight = false;
                         Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
@@ -645,56 +640,56 @@ namespace TelreTor
                         if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
                             alignRight = true;
 
-                        empty1 = this.PrintColumnData("", hSet.caption, this.ColumnHeaderFont,
-                                                (Brush)this.ColumnHeaderBrush, left, hSet.length, false, true);
+                        cellRect = this.PrintColumnData("", hSet.caption, this.ColumnHeaderFont,
+                                                this.ColumnHeaderBrush, left, hSet.length, false, true);
 
-                        if (flag && !alignRight)
-                            empty1.X += 5;
+                        if (prevAlignRight && !alignRight)
+                            cellRect.X += 5;
                         if (!this.collFieldLocation.ContainsKey(hSet.fieldName.ToUpper()))
-                            this.collFieldLocation.Add(hSet.fieldName.ToUpper(), empty1);
-                        flag = alignRight;
-                        arrayList.Add(hSet.fieldName.ToUpper());
-                        ++index2;
-                        val1 = System.Math.Max(empty1.Width, val1);
-                        if (index2 >= this.objReport.collHeadSet.Count)
+                            this.collFieldLocation.Add(hSet.fieldName.ToUpper(), cellRect);
+                        prevAlignRight = alignRight;
+                        stackFields.Add(hSet.fieldName.ToUpper());
+                        ++stackIndex;
+                        maxWidth = System.Math.Max(cellRect.Width, maxWidth);
+                        if (stackIndex >= this.objReport.collHeadSet.Count)
                             break;
-                        hSet = (clsPridalinReportSetting) this.objReport.collHeadSet[index2];
+                        hSet = (clsPridalinReportSetting) this.objReport.collHeadSet[stackIndex];
                     }
 
                     //fix the width of all columns same to max width 
-                    foreach (string fieldName in arrayList)
+                    foreach (string fieldName in stackFields)
                     {
                         Rectangle rectangle1 = (Rectangle)this.collFieldLocation[fieldName];
-                        rectangle1.Width = val1;
+                        rectangle1.Width = maxWidth;
                         this.collFieldLocation[fieldName] = rectangle1;
                     }
                 }
-                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
-                while (index1 < this.objReport.collHeadSet.Count && (num1 == hSet.ColumnPosition))
+                hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
+                while (settingIndex < this.objReport.collHeadSet.Count && (columnPosition == hSet.ColumnPosition))
                 {
                     bool alignRight = false;
                     Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
                     DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
                     if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
                         alignRight = true;
-                    empty1 = this.PrintColumnData(hSet.fieldName, hSet.caption, this.ColumnHeaderFont, (Brush)this.ColumnHeaderBrush,
+                    cellRect = this.PrintColumnData(hSet.fieldName, hSet.caption, this.ColumnHeaderFont, this.ColumnHeaderBrush,
                                                 left, hSet.length, alignRight, false);
-                    ++index1;
-                    if (index1 >= this.objReport.collHeadSet.Count)
+                    ++settingIndex;
+                    if (settingIndex >= this.objReport.collHeadSet.Count)
                         break;
-                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
-                    rectangle.Height = rectangle.Height + empty1.Height;
-                    this.top = this.top + empty1.Height;
+                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
+                    stackRect.Height = stackRect.Height + cellRect.Height;
+                    this.top = this.top + cellRect.Height;
                 }
-                this.top = top;
-                ++num1;
-                if (num1 >= this.objReport.collHeadSet.Count)
+                this.top = rowTop;
+                ++columnPosition;
+                if (columnPosition >= this.objReport.collHeadSet.Count)
                     break;
-                left = left + empty1.Width;
-                empty2.Height = System.Math.Max(rectangle.Height, empty2.Height);
-                rectangle = Rectangle.Empty;
+                left = left + cellRect.Width;
+                rowRect.Height = System.Math.Max(stackRect.Height, rowRect.Height);
+                stackRect = Rectangle.Empty;
             }
-            this.top = this.top + empty2.Height;
+            this.top = this.top + rowRect.Height;
             ++this.top;
             this.graphics.DrawLine(new Pen(Color.Black), new Point(this.MarginBound.Left, this.top), new Point(this.MarginBound.Right, this.top));
             ++this.top;
@@ -704,36 +699,35 @@ namespace TelreTor
         public override void PrintGroupTotalRow(string groupField)
         {
             int left = this.MarginBound.Left;
-            int num1 = this.MarginBound.Right;
             System.Drawing.Font gf = this.GroupFont;
             float fontHeight = gf.GetHeight(graphics);
             Rectangle rectangle = new Rectangle(this.MarginBound.Left, this.top, 0, (int)fontHeight);
-            Rectangle empty1 = new Rectangle(0, 0, 0, 0);
-            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
-            int top = this.top;
+            Rectangle rowRect = new Rectangle(0, 0, 0, 0);
+            Rectangle stackRect = new Rectangle(0, 0, 0, 0);
+            int rowTop = this.top;
             if (Common.MyLen(groupField) > 0)
             {
-                bool flag = false;
-                int index1 = 0;
-                int index2 = 0;
-                while (index1 < this.objReport.collHeadSet.Count)
+                bool hasTotal = false;
+                int settingIndex = 0;
+                int columnPosition = 0;
+                while (settingIndex < this.objReport.collHeadSet.Count)
                 {
-                    for (clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1]; index1 < this.objReport.collHeadSet.Count && (index2 == hSet.ColumnPosition); hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1])
+                    for (clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex]; settingIndex < this.objReport.collHeadSet.Count && (columnPosition == hSet.ColumnPosition); hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex])
                     {
                         if (hSet.showTotal)
                         {
-                            flag = true;
-                            clsTotal clsTotal = (clsTotal)this.collSum[hSet.fieldName];
+                            hasTotal = true;
+                            clsTotal objTotal = (clsTotal)this.collSum[hSet.fieldName];
                             double val = 0.0;
 
                             if (groupField == this.objReport.GroupField1)
-                                val = Common.MyCDbl(clsTotal.group1Total);
+                                val = Common.MyCDbl(objTotal.group1Total);
                             else if (groupField == this.objReport.GroupField2)
-                                val = Common.MyCDbl(clsTotal.group2Total);
+                                val = Common.MyCDbl(objTotal.group2Total);
                             else if (groupField == this.objReport.GroupField3)
-                                val = Common.MyCDbl(clsTotal.group3Total);
+                                val = Common.MyCDbl(objTotal.group3Total);
                             else if (groupField == this.objReport.GroupField4)
-                                val = Common.MyCDbl(clsTotal.group4Total);
+                                val = Common.MyCDbl(objTotal.group4Total);
 
                             Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
                             DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
@@ -747,23 +741,23 @@ namespace TelreTor
                                 str = Common.MyCStr(val);
                             }
                             rectangle = this.PrintColumnData(hSet.fieldName, str, gf, GroupBrush, 0, 0, true, false);
-                            empty2.Height += rectangle.Height;
+                            stackRect.Height += rectangle.Height;
                             this.top += rectangle.Height;
                         }
-                        ++index1;
-                        if (index1 >= this.objReport.collHeadSet.Count)
+                        ++settingIndex;
+                        if (settingIndex >= this.objReport.collHeadSet.Count)
                             break;
                     }
-                    ++index2;
-                    empty1.Height = System.Math.Max(empty1.Height, empty2.Height);
-                    empty2 = Rectangle.Empty;
-                    this.top = top;
+                    ++columnPosition;
+                    rowRect.Height = System.Math.Max(rowRect.Height, stackRect.Height);
+                    stackRect = Rectangle.Empty;
+                    this.top = rowTop;
                 }
-                if (flag)
+                if (hasTotal)
                     this.PrintColumnData("", "Total", gf, GroupBrush, left, 5, false, false);
-                this.top = this.top + (empty1.Height + 1);
+                this.top = this.top + (rowRect.Height + 1);
 
-                if (flag)
+                if (hasTotal)
                     this.graphics.DrawLine(new Pen(GroupBrush), new PointF(this.MarginBound.Left, this.top), new PointF(this.MarginBound.Right, this.top));
                 ++this.top;
                 this.ResetGroupTotal(groupField);
@@ -772,98 +766,96 @@ namespace TelreTor
 
         public override void PrintReportTotal()
         {
-            bool flag = false;
-            int index1 = 1;
-            int index2 = 0;
-            int top = this.top;
-            Rectangle empty1 = new Rectangle(0, 0, 0, 0);
-            Rectangle empty2 = new Rectangle(0, 0, 0, 0);
-            while (index1 < this.objReport.collHeadSet.Count)
+            bool hasTotal = false;
+            int settingIndex = 1;
+            int columnPosition = 0;
+            int rowTop = this.top;
+            Rectangle rowRect = new Rectangle(0, 0, 0, 0);
+            Rectangle stackRect = new Rectangle(0, 0, 0, 0);
+            while (settingIndex < this.objReport.collHeadSet.Count)
             {
-                Rectangle empty = new Rectangle(0, 0, 0, 0);
-                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                Rectangle cellRect = new Rectangle(0, 0, 0, 0);
+                clsPridalinReportSetting hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
                 
-                while (hSet.ColumnPosition == index2)
+                while (hSet.ColumnPosition == columnPosition)
                 {
                     if (hSet.showTotal)
                     {
-                        clsTotal clsTotal = (clsTotal)this.collSum[hSet.fieldName];
-                        double num1 = Common.MyCDbl(clsTotal.grandTotal);
+                        clsTotal objTotal = (clsTotal)this.collSum[hSet.fieldName];
+                        double grandTotal = Common.MyCDbl(objTotal.grandTotal);
                         Type type = this.objReport.tb.Columns[hSet.fieldName].DataType;
                         DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
                         string str = "0";
                         if (dataBaseType == DataBaseType.dbFloat)
                         {
-                            str = Common.myformat(num1, hSet.ShowDrCr, true, 10, 2);
+                            str = Common.myformat(grandTotal, hSet.ShowDrCr, true, 10, 2);
                         }
                         else
                         {
-                            str = Common.MyCStr(num1);
+                            str = Common.MyCStr(grandTotal);
                         }
-                        flag = true;
-                        empty = this.PrintColumnData(hSet.fieldName, str, this.GrandTotalFont, (Brush)this.GrandTotalBrush, 100, (int)hSet.length, true, false);
-                        empty2.Height += empty.Height;
+                        hasTotal = true;
+                        cellRect = this.PrintColumnData(hSet.fieldName, str, this.GrandTotalFont, this.GrandTotalBrush, 100, hSet.length, true, false);
+                        stackRect.Height += cellRect.Height;
                     }
-                    ++index1;
-                    if (index1 >= this.objReport.collHeadSet.Count)
+                    ++settingIndex;
+                    if (settingIndex >= this.objReport.collHeadSet.Count)
                         break;
-                    this.top += empty.Height;
-                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[index1];
+                    this.top += cellRect.Height;
+                    hSet = (clsPridalinReportSetting)this.objReport.collHeadSet[settingIndex];
                 }
-                empty1.Height = System.Math.Max(empty1.Height, empty2.Height);
-                empty2 = Rectangle.Empty;
-                ++index2;
-                this.top = top;
+                rowRect.Height = System.Math.Max(rowRect.Height, stackRect.Height);
+                stackRect = Rectangle.Empty;
+                ++columnPosition;
+                this.top = rowTop;
             }
-            if (flag)
-                this.PrintColumnData("", "Grand Total", this.GrandTotalFont, (Brush)this.GrandTotalBrush,(int) this.MarginBound.Left, (int)10, false,(bool) false);
-            this.top = this.top + (empty1.Height + 5);
+            if (hasTotal)
+                this.PrintColumnData("", "Grand Total", this.GrandTotalFont, this.GrandTotalBrush,this.MarginBound.Left, 10, false, false);
+            this.top = this.top + (rowRect.Height + 5);
             this.PrintFooter();
         }
 
         public void PrintHeaderFooter(ArrayList headerFooter, int row, int left, System.Drawing.Font fnt)
         {
-            int top = this.top;
-            ArrayList arrayList = (ArrayList)headerFooter[0];
-            bool flag = true;
-            for (int index1 = 1; index1 <= 2; ++index1)
+            int startTop = this.top;
+            ArrayList arrHeaderFooter = (ArrayList)headerFooter[0];
+            bool printDummy = true;
+            for (int pass = 1; pass <= 2; ++pass)
             {
-                int index2 = 0;
+                int itemIndex = 0;
                 Rectangle rectangle = new Rectangle(0, this.top, 0, 0);
-                while (index2 < arrayList.Count)
+                while (itemIndex < arrHeaderFooter.Count)
                 {
-                    clsHeaderFooter clsHeaderFooter = (clsHeaderFooter)arrayList[index2];
-                    int lineNumber = clsHeaderFooter.LineNumber;
+                    clsHeaderFooter hf = (clsHeaderFooter)arrHeaderFooter[itemIndex];
+                    int lineNumber = hf.LineNumber;
                     string str = "";
                     bool alignRight = false;
-                    int length2 = clsHeaderFooter.Length;
-                    int val1 = 0;
+                    int width = hf.Length;
+                    int lineHeight = 0;
                     int x = left;
-                    int num1 = 0;
-                    while (index2 < arrayList.Count && (lineNumber == clsHeaderFooter.LineNumber))
+                    int column = 0;
+                    while (itemIndex < arrHeaderFooter.Count && (lineNumber == hf.LineNumber))
                     {
-                        ++num1;
-                        str = clsHeaderFooter.Value;
-                        int num2;
-                        if (num1 == clsHeaderFooter.Column)
+                        ++column;
+                        str = hf.Value;
+                        if (column == hf.Column)
                         {
-                            length2 = (int)fnt.Size * clsHeaderFooter.Length;
+                            width = (int)fnt.Size * hf.Length;
                         }
                         else
                         {
-                            while (num1 < clsHeaderFooter.Column)
+                            while (column < hf.Column)
                             {
-                                num2 = clsHeaderFooter.Length;
-                                length2 = (int)fnt.Size * num2;
-                                x += length2;
-                                ++num1;
+                                width = (int)fnt.Size * hf.Length;
+                                x += width;
+                                ++column;
                             }
                         }
-                        SizeF tmpsz = new SizeF((float)length2, 0.0f);
-                        if (clsHeaderFooter.ValueType == PridalinValueType.Field)
+                        SizeF tmpsz = new SizeF((float)width, 0.0f);
+                        if (hf.ValueType == PridalinValueType.Field)
                         {
                             str = Common.MyCStr(this.objReport.tb.Rows[row][str]);
-                            Type type = this.objReport.tb.Columns[clsHeaderFooter.Value].DataType;
+                            Type type = this.objReport.tb.Columns[hf.Value].DataType;
                             DataBaseType dataBaseType = Common.ReturnDBType(type.ToString());
                             if (dataBaseType == DataBaseType.dbFloat || dataBaseType == DataBaseType.dbNumber)
                             {
@@ -871,21 +863,21 @@ namespace TelreTor
                                 alignRight = true;
                             }
                         }
-                        rectangle = this.PrintColumnData("", str, fnt, (Brush)this.GroupHeaderBrush, tmpsz, x, length2, alignRight, flag);
-                        val1 = System.Math.Max(rectangle.Height, val1);
-                        ++index2;
-                        if (index2 >= arrayList.Count)
+                        rectangle = this.PrintColumnData("", str, fnt, this.GroupHeaderBrush, tmpsz, x, width, alignRight, printDummy);
+                        lineHeight = System.Math.Max(rectangle.Height, lineHeight);
+                        ++itemIndex;
+                        if (itemIndex >= arrHeaderFooter.Count)
                             break;
-                        x += length2;
-                        clsHeaderFooter = (clsHeaderFooter)arrayList[index2];
+                        x += width;
+                        hf = (clsHeaderFooter)arrHeaderFooter[itemIndex];
                     }
-                    this.top = this.top + (val1 + 1);
+                    this.top = this.top + (lineHeight + 1);
                 }
                 if (this.top > this.MarginBound.Bottom)
                     throw new Exception("New Page");
-                if (flag)
-                    this.top = top;
-                flag = false;
+                if (printDummy)
+                    this.top = startTop;
+                printDummy = false;
             }
         }
 
