@@ -137,7 +137,7 @@ namespace TelreTor
                         objDbProviderFactory = DbProviderFactories.GetFactory(strProviderName);
                     }
                 }
-                DbConnection myConn = (DbConnection)objDbProviderFactory.CreateConnection();
+                DbConnection myConn = objDbProviderFactory.CreateConnection();
                 myConn.ConnectionString = connectionString;
                 myConn.Open();
                 if (myConn is OracleConnection)
@@ -183,7 +183,7 @@ namespace TelreTor
                         objDbProviderFactory = DbProviderFactories.GetFactory(strProviderName);
                     }
                 }
-                DbConnection myConn = (DbConnection)objDbProviderFactory.CreateConnection();
+                DbConnection myConn = objDbProviderFactory.CreateConnection();
                 myConn.ConnectionString = connectionString;
                 myConn.Open();
                 return myConn;
@@ -213,7 +213,7 @@ namespace TelreTor
             {
                 connectionString = strConnectionString;
                 objDbProviderFactory = DbProviderFactories.GetFactory("System.Data.OleDb");
-                DbConnection myConn = (DbConnection)objDbProviderFactory.CreateConnection();
+                DbConnection myConn = objDbProviderFactory.CreateConnection();
                 myConn.ConnectionString = connectionString;
                 myConn.Open();
                 return myConn;
@@ -244,7 +244,7 @@ namespace TelreTor
             {
                 connectionStringSecond = strConnectionString;
                 objDbProviderFactorySecond = DbProviderFactories.GetFactory("System.Data.OleDb");
-                DbConnection myConn = (DbConnection)objDbProviderFactorySecond.CreateConnection();
+                DbConnection myConn = objDbProviderFactorySecond.CreateConnection();
                 myConn.ConnectionString = connectionStringSecond;
                 myConn.Open();
                 return myConn;
@@ -273,7 +273,7 @@ namespace TelreTor
                         objDbProviderFactorySecond = DbProviderFactories.GetFactory(strProviderName);
                     }
                 }
-                DbConnection myConnSecond = (DbConnection)objDbProviderFactorySecond.CreateConnection();
+                DbConnection myConnSecond = objDbProviderFactorySecond.CreateConnection();
                 myConnSecond.ConnectionString = connectionStringSecond;
                 myConnSecond.Open();
                 return myConnSecond;
@@ -2902,9 +2902,8 @@ namespace TelreTor
             }
 
             MemoryStream m = new MemoryStream();
-            XmlDocument doc1 = doc;
-            XmlSerializer serializ = new XmlSerializer(doc1.GetType());
-            serializ.Serialize(m, doc1);
+            XmlSerializer serializ = new XmlSerializer(doc.GetType());
+            serializ.Serialize(m, doc);
             m.Position = 0;
             return m;
         }
@@ -3113,12 +3112,12 @@ namespace TelreTor
         {
             string functionReturnValue = string.Empty;
             string strRetVal = MyCStr(amt);
-            string strIntergral = "";
+            string strFractional = "";
             int pos;
             if (strRetVal.Contains("."))
             {
                 pos = strRetVal.IndexOf('.');
-                strIntergral = strRetVal.Substring(pos + 1);
+                strFractional = strRetVal.Substring(pos + 1);
                 strRetVal = strRetVal.Substring(0, pos);
             }
             int intStrLen = strRetVal.Length;
@@ -3138,13 +3137,13 @@ namespace TelreTor
                     }
                 }
             }
-            if (PRIDALINCompareString(strIntergral, "") == PRIDALINCompareStringResult.PRIDALINCompareEqual)
+            if (PRIDALINCompareString(strFractional, "") == PRIDALINCompareStringResult.PRIDALINCompareEqual)
             {
                 functionReturnValue = strRetVal;
             }
             else
             {
-                functionReturnValue = strRetVal + "." + strIntergral;
+                functionReturnValue = strRetVal + "." + strFractional;
             }
 
             return functionReturnValue;

@@ -27,7 +27,7 @@ namespace TelreTor
             List<clsPDFCaption> listPDFHeaderCol = new List<clsPDFCaption>();
             lineObject = new clsPDFCaption();
             clsPDFCaption obj;
-            double toalWidth = 0;
+            double totalWidth = 0;
             foreach (clsPridalinReportSetting setting in objReport.collHeadSet)
             {
                 obj = new clsPDFCaption();
@@ -39,11 +39,11 @@ namespace TelreTor
                     obj.alignment = getAlign(setting.alignment);
                     listPDFHeaderCol.Add(obj);
                 }
-                toalWidth = setting.pdfX + setting.length * .18; ;
+                totalWidth = setting.pdfX + setting.length * .18;
             }
             lineObject.isLine = true;
             lineObject.LineLeft = 0;
-            lineObject.LineWidth = toalWidth; 
+            lineObject.LineWidth = totalWidth; 
             objReportpdf.lineObject = lineObject;
             objReportpdf.CollColumnHeader = listPDFHeaderCol;
         }
@@ -138,17 +138,17 @@ namespace TelreTor
                 while (this.GroupCondition(group1, group2, group3, group4))
                 {
                     prevRowNum = rowNum;
-                    DataRow tmp2 = objReport.tb.Rows[rowNum];
+                    DataRow row = objReport.tb.Rows[rowNum];
                     List<clsPDFCaption> Objlist = new List<clsPDFCaption>();
 
                     for (int i = 0; i < objReport.collHeadSet.Count; i++)
                     {
                         clsPDFCaption obj = new clsPDFCaption();
                         clsPridalinReportSetting rptSetting = (clsPridalinReportSetting)objReport.collHeadSet[i];
-                        String strAnothette = "";
+                        String strAlign = "";
 
-                        String strVal = Common.MyCStr(tmp2[rptSetting.fieldName]);
-                        strAnothette = "";
+                        String strVal = Common.MyCStr(row[rptSetting.fieldName]);
+                        strAlign = "";
                         Type colType = (objReport.tb.Columns[rptSetting.fieldName]).DataType;
                         DataBaseType dbType = Common.ReturnDBType(colType.ToString());
                         if (dbType == DataBaseType.dbFloat || dbType == DataBaseType.dbNumber)
@@ -160,7 +160,7 @@ namespace TelreTor
                                 else
                                     strVal = Common.MyCStr(strVal);
                             }
-                            strAnothette = "right";
+                            strAlign = "right";
                         }
                         else if (dbType == DataBaseType.dbDate)
                         {

@@ -79,10 +79,10 @@ function YouWebFormatNumber(num, format, allowminus, allowblank)
 </script>";
 			if (!Page.IsClientScriptBlockRegistered("YouWebFormatNumber"))
 			Page.RegisterStartupScript("YouWebFormatNumber",js);
-			string onchagne;
-			onchagne = "this.value=YouWebFormatNumber(this.value,'"+format+"', "+allowminusvalue.ToString().ToLower()+", "+allowblank.ToString().ToLower()+");";
-			onchagne += OnChangeScript;
-			Attributes.Add("onchange",onchagne);
+			string onchange;
+			onchange = "this.value=YouWebFormatNumber(this.value,'"+format+"', "+allowminusvalue.ToString().ToLower()+", "+allowblank.ToString().ToLower()+");";
+			onchange += OnChangeScript;
+			Attributes.Add("onchange",onchange);
 			string onblur = OnBlurScript;
 			if(HttpContext.Current!=null)
 			{
