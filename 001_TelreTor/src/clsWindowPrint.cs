@@ -128,7 +128,7 @@ namespace TelreTor
                 System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
                 Rectangle lineRect = Rectangle.Empty;
 
-                SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+                SizeF tmpsz = new System.Drawing.SizeF(this.MarginBound.Right, 0.0f);
 
                 if (obj is ArrayList)
                 {
@@ -152,7 +152,7 @@ namespace TelreTor
                 System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
                 Rectangle lineRect = Rectangle.Empty;
 
-                SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+                SizeF tmpsz = new System.Drawing.SizeF(this.MarginBound.Right, 0.0f);
                 if (obj is ArrayList)
                 {
                     this.PrintHeaderFooter((ArrayList)obj, -1, this.MarginBound.Left, this.HeaderFont);
@@ -170,10 +170,10 @@ namespace TelreTor
 
         public void PrintGroupHeaderData(string data)
         {
-            SizeF stringsize = new System.Drawing.SizeF((float)this.MarginBound.Width, this.GroupFont.GetHeight(graphics));
+            SizeF stringsize = new System.Drawing.SizeF(this.MarginBound.Width, this.GroupFont.GetHeight(graphics));
             SizeF sizeF = graphics.MeasureString(data, this.GroupFont, stringsize);
             System.Drawing.StringFormat strFormat = new System.Drawing.StringFormat();
-            this.graphics.DrawString(data, this.GroupFont, this.GroupBrush, new RectangleF((float)this.MarginBound.Left, (float)this.top, stringsize.Width, sizeF.Height), strFormat);
+            this.graphics.DrawString(data, this.GroupFont, this.GroupBrush, new RectangleF(this.MarginBound.Left, this.top, stringsize.Width, sizeF.Height), strFormat);
             this.top = this.top + (int)sizeF.Height + 1;
             this.graphics.DrawLine(new Pen(this.GroupBrush, 1f), (float)this.MarginBound.Left, (float)this.top, (float)this.MarginBound.Right, (float)this.top);
             this.top = this.top + 2;
@@ -361,7 +361,7 @@ namespace TelreTor
             int val1 = System.Math.Max(a1, a2);
             int infoLength = System.Math.Max(val1, a3);
 
-            int fntW = (int)(this.DetailFont.SizeInPoints * (float)infoLength);
+            int fntW = (int)(this.DetailFont.SizeInPoints * infoLength);
             int left = this.MarginBound.Right - fntW;
 
             clsTuning objTuning = new clsTuning();
@@ -375,7 +375,7 @@ namespace TelreTor
             System.Drawing.StringAlignment stringAlignment = System.Drawing.StringAlignment.Center;
             Rectangle lineRect = Rectangle.Empty;
 
-            SizeF tmpsz = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+            SizeF tmpsz = new System.Drawing.SizeF(this.MarginBound.Right, 0.0f);
             string data = companyName;
             lineRect = this.PrintColumnData("", data, this.CompanyNameFont, this.CompanyNameBrush, tmpsz, this.MarginBound.Left, Common.MyLen(data), stringAlignment, false);
             this.top = this.top + lineRect.Height + 1;
@@ -396,7 +396,7 @@ namespace TelreTor
             this.top = this.top + lineRect.Height + 1;
             System.Drawing.StringAlignment stringAlignment1 = System.Drawing.StringAlignment.Center;
             lineRect = Rectangle.Empty;
-            SizeF tmpsz1 = new System.Drawing.SizeF((float)this.MarginBound.Right, 0.0f);
+            SizeF tmpsz1 = new System.Drawing.SizeF(this.MarginBound.Right, 0.0f);
             data = objReport.Caption;
             lineRect = this.PrintColumnData("", data, new System.Drawing.Font("Arial", 10.0f, FontStyle.Bold), new SolidBrush(Color.Black), tmpsz1, this.MarginBound.Left, Common.MyLen(data), stringAlignment1, false);
             this.top = this.top + lineRect.Height + 3;
@@ -584,12 +584,12 @@ namespace TelreTor
             {
                 Rectangle tmprect = (Rectangle)collFieldLocation[fieldName.ToUpper()];
                 left = tmprect.X;
-                tmpsz = new SizeF((float)tmprect.Width, (fnt.GetHeight(this.graphics) * 10.0f));
+                tmpsz = new SizeF(tmprect.Width, (fnt.GetHeight(this.graphics) * 10.0f));
             }
-            else if ((double)tmpsz.Width == 0.0 && (double)tmpsz.Height == 0.0)
+            else if (tmpsz.Width == 0.0 && tmpsz.Height == 0.0)
             {
                 int a3 = (int)fnt.Size * length;
-                tmpsz = new System.Drawing.SizeF((float)a3, (fnt.GetHeight(graphics) * 10.0f));
+                tmpsz = new System.Drawing.SizeF(a3, (fnt.GetHeight(graphics) * 10.0f));
             }
             
             System.Drawing.StringFormat stringFormat;
@@ -602,7 +602,7 @@ namespace TelreTor
             System.Drawing.SizeF strSize = this.graphics.MeasureString(data, fnt, tmpsz, stringFormat,  out charactersFitted, out numLinesFilled); 
             float lineHeight = strSize.Height;
             if(!printDummy)
-                this.graphics.DrawString(data, fnt, brush, new RectangleF((float)left, (float)this.top, tmpsz.Width, lineHeight), stringFormat);
+                this.graphics.DrawString(data, fnt, brush, new RectangleF(left, this.top, tmpsz.Width, lineHeight), stringFormat);
             rectangle.Height = (int) lineHeight;
             rectangle.X = left;
             rectangle.Width = (int) tmpsz.Width;
@@ -851,7 +851,7 @@ namespace TelreTor
                                 ++column;
                             }
                         }
-                        SizeF tmpsz = new SizeF((float)width, 0.0f);
+                        SizeF tmpsz = new SizeF(width, 0.0f);
                         if (hf.ValueType == PridalinValueType.Field)
                         {
                             str = Common.MyCStr(this.objReport.tb.Rows[row][str]);
@@ -886,7 +886,7 @@ namespace TelreTor
             if (groupHeader == null)
                 return;
             this.PrintHeaderFooter(groupHeader, this.rowNum, this.MarginBound.Left, this.GroupHeaderFont);
-            this.graphics.DrawLine(new Pen(this.GroupHeaderBrush), new PointF((float)this.MarginBound.Left, (float)this.top), new PointF((float)this.MarginBound.Right, (float)this.top));
+            this.graphics.DrawLine(new Pen(this.GroupHeaderBrush), new PointF(this.MarginBound.Left, this.top), new PointF(this.MarginBound.Right, this.top));
         }
 
         public override void PrintGroupFooter(ArrayList groupFooter)
