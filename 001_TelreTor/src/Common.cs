@@ -1878,9 +1878,8 @@ namespace TelreTor
 
         public static DataBaseType ReturnDBType(string str)
         {
-            int intench = 0;
-            intench = convertDBtype(str);
-            switch (intench)
+            int typeCode = convertDBtype(str);
+            switch (typeCode)
             {
                 case 1:
                 case 6:

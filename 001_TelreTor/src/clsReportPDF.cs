@@ -256,22 +256,22 @@ namespace TelreTor
 
             return arrText;
         }
-        private List<string> strEntBreak(string LinetoPrint, int intLengthOfine)
+        private List<string> strEntBreak(string LinetoPrint, int intLengthOfLine)
         {
             int intStrLen = Common.MyLen(LinetoPrint);
-            int intActEntBreaks = (int)Math.Ceiling((double)intStrLen / intLengthOfine);
+            int intActEntBreaks = (int)Math.Ceiling((double)intStrLen / intLengthOfLine);
 
             List<string> Strs = new List<string>();
             for (int v = 0; v < intActEntBreaks; v++)
             {
                 String cStr;
-                if (((v * intLengthOfine) + intLengthOfine) > intStrLen)
+                if (((v * intLengthOfLine) + intLengthOfLine) > intStrLen)
                 {
-                    cStr = LinetoPrint.Substring(v * intLengthOfine);
+                    cStr = LinetoPrint.Substring(v * intLengthOfLine);
                 }
                 else
                 {
-                    cStr = LinetoPrint.Substring(v * intLengthOfine, intLengthOfine);
+                    cStr = LinetoPrint.Substring(v * intLengthOfLine, intLengthOfLine);
                 }
                 Strs.Add(cStr);
             }
