@@ -208,7 +208,7 @@ namespace BloodBank
 
         protected void Save_Click(object sender, EventArgs e)
         {
-            if (SaveData1())
+            if (SaveCompDetail())
             {
                 ScriptManager.RegisterStartupScript(Page, Page.GetType(), "", "JavaScript:alert(\"Data Saved Successfully.\");", true);
                 ClsControls ClearControl = new ClsControls();
@@ -218,7 +218,7 @@ namespace BloodBank
             else { Response.Write("Error In save Information"); }
         }
 
-        internal bool SaveData1()
+        internal bool SaveCompDetail()
         {
             DbConnection cn;
             TelreTor.ColumnDataCollection colValue = new TelreTor.ColumnDataCollection();
@@ -356,7 +356,7 @@ namespace BloodBank
             }
         }
 
-        protected void CreateTable1()
+        protected void CreateCompDetailTable()
         {
             DataTable dt = TableOperation.getTable("AP_BloodCompMast", "", "code,name,expirydays,defaultqty", "");
             panelCompDetail.Controls.Clear();
