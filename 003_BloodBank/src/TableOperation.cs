@@ -195,7 +195,7 @@ public class TableOperation
     {
         try
         {
-            DataTable columns = getTableByQuery(Query);
+            DataTable columns = getTableByQuery("select * from (" + Query + ") found where 1=0");   // its columns, no rows
             string whereClause = "";
             string safeText = (searchText ?? "").Replace("'", "''");
 
